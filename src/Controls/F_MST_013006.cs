@@ -77,7 +77,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 return result2;
             }
             );
-            if (result.Status != ServiceResultStatusEnum.SUCCESS)
+            if (result.Status != Basics.BaseResources.Constant.ServiceResultStatus.Success)
             {
                 MessageBox.Show(result.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

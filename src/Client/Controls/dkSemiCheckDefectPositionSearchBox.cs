@@ -323,6 +323,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     {
                         this._defectPositionID = Convert.ToInt32(_frmDefectFine.ProductionLineRow["defectPositionID"]);
                         this._defectPositionCode = _frmDefectFine.ProductionLineRow["defectPositionCode"].ToString() + "->" + _frmDefectFine.ProductionLineRow["defectPositionName"].ToString();
+                        this._DefectFineCodeCode = _frmDefectFine.ProductionLineRow["defectPositionCode"].ToString();
                         this.Text = _frmDefectFine.ProductionLineRow["defectPositionCode"].ToString();
                     }
                 }

@@ -41,6 +41,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this.txtProductionLineName.ReadOnly = true;
             this.txtProductionLineName.Size = new System.Drawing.Size(155, 21);
             this.txtProductionLineName.TabIndex = 4;
+            this.txtProductionLineName.TextChanged += new System.EventHandler(this.txtProductionLineName_TextChanged);
             this.txtProductionLineName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProductionLineName_KeyDown);
             // 
             // lblProductionLineName

@@ -199,6 +199,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     DataRow[] dr = dt.Select("ProductionLineID = " + _productionLineID);
                     if (dr.Length == 1)
                     {
+                        this.ProductionLineCode = dr[0]["ProductionLineCode"] as string;
                         this.Text = dr[0]["ProductionLineCode"] as string;
                         this.ProductionLineName = dr[0]["ProductionLineName"] as string;
                     }

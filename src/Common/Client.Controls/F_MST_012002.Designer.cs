@@ -1,6 +1,6 @@
 namespace Brisalin.LANLEVO.PRD.Client.Controls
 {
-    partial class F_MST_012002 : Basics.BaseControls.DKFormBase
+    partial class F_MST_012002
     {
         #region 生成代码
         /// <summary>

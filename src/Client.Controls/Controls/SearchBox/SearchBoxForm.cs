@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
-using Brisalin.LANLEVO.PRD.Client.Models;
-using Brisalin.LANLEVO.PRD.Client.Proxys;
 using Brisalin.LANLEVO.PRD.Client.CommonModule;
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
 using Brisalin.WinForm.Utilities;

@@ -290,7 +290,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.FormCommon
             this.dgvProductionLine.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dgvProductionLine.Columns.AddRange(new DataGridViewColumn[] { this.ProductionLineID, this.Sel, this.ProductionLineCode, this.ProductionLineName });
             this.dgvProductionLine.ColumnTreeView = null;
-            this.dgvProductionLine.ContextMenuVisible = C_DataGridView.ContextMenuVisibleFlags.NONE;
+            this.dgvProductionLine.ContextMenuVisible = C_DataGridView.ContextMenuVisibleFlags.None;
             DataGridViewCellStyle style3 = new DataGridViewCellStyle();
             style3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style3.BackColor = SystemColors.Window;

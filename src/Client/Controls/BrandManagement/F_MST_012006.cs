@@ -82,7 +82,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 req.Properties["IsGBarcode"] = !inputCopies;
                 return SystemModuleProxy.Service.DoBarCodePrint(req);
             });
-            if (ret.Status != ResultStatus.Success)
+            if (ret.Status != Basics.BaseResources.Constant.ServiceResultStatus.Success)
             {
                 MessageBox.Show(ret.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

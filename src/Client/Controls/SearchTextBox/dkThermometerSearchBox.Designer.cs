@@ -48,6 +48,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this.txtThermometerCode.ReadOnly = true;
             this.txtThermometerCode.Size = new System.Drawing.Size(155, 21);
             this.txtThermometerCode.TabIndex = 2;
+            this.txtThermometerCode.TextChanged += new System.EventHandler(this.txtThermometerCode_TextChanged);
             this.txtThermometerCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtThermometerCode_KeyDown);
 
             this.btnSearch = new System.Windows.Forms.Button();

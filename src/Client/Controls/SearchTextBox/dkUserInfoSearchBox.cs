@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Drawing;
-using Library.AppModule;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Library.AppModule.SimChinese;
 using Brisalin.LANLEVO.PRD.Client.Controls.FormCommon;
 using Brisalin.LANLEVO.PRD.Client.DataModels;
-using Brisalin.LANLEVO.PRD.Basics.BaseResources.Constant;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 

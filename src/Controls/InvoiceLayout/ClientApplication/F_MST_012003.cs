@@ -12,6 +12,8 @@ using Brisalin.LANLEVO.PRD.WCF.DataModels;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 using Brisalin.WinForm.Controls;
 using Brisalin.WinForm.Controls.InvoiceLayout;
+using GridItem = Brisalin.WinForm.Controls.InvoiceLayout.GridItem;
+using ItemChangedEventArgs = Brisalin.WinForm.Controls.InvoiceLayout.ItemChangedEventArgs;
 
 
 namespace Brisalin.LANLEVO.PRD.Client.Controls
@@ -1277,6 +1279,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         DataRow dr = dt.NewRow();
                         dr["LayoutItemID"] = e.Item.ID;
                         dr["ItemCode"] = ti.ItemCode;
+                        dr["ItemStyle"] = (int)ti.ItemStyle;
                         dt.Rows.Add(dr);
                     }
                 }
@@ -1290,6 +1293,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         DataRow dr = dt.NewRow();
                         dr["LayoutItemID"] = e.Item.ID;
                         dr["ItemCode"] = totalTextItem.ItemCode;
+                        dr["ItemStyle"] = (int)totalTextItem.ItemStyle;
                         dt.Rows.Add(dr);
                     }
                 }
@@ -1485,6 +1489,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         if (null == cbx || cbx.SelectedIndex < 0)
                             return;
                         DataRowView drv = (grid.EditingControl as ComboBox).SelectedItem as DataRowView;
+                        ((DataRowView)grid.Rows[grid.CurrentCell.RowIndex].DataBoundItem)["ItemStyle"] = drv["ItemStyle"];
 
                         if (Convert.ToInt32(ItemStyle.Amount) == Convert.ToInt32(drv["ItemStyle"]))
                         {
@@ -1690,7 +1695,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     }
                     else
                     {
-                        dgvText.Rows.RemoveAt(e.RowIndex);
+                        dgvDetail.Rows.RemoveAt(e.RowIndex);
                     }
                 }
             }

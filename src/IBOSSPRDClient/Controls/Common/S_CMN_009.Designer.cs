@@ -182,6 +182,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             this.dgvGroutingLine.TotalSumColumns = null;
             this.dgvGroutingLine.ViewRowFilter = "";
             this.dgvGroutingLine.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGroutingLine_CellDoubleClick);
+            this.dgvGroutingLine.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvOrganization_KeyDown);
             // 
             // btnSearch
             // 
@@ -374,6 +375,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "S_CMN_009";
+            this.Load += new System.EventHandler(this.S_CMN_007_Load);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "选择成型线";

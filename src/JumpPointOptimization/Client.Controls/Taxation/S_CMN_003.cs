@@ -9,14 +9,10 @@ using System.Linq;
 using System.Reflection;
 
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
-using Brisalin.LANLEVO.PRD.Basics.BaseModels;
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.Client.CommonModule;
-using Brisalin.LANLEVO.PRD.Client.WCF.Proxys;
 using Brisalin.LANLEVO.PRD.Client.DataModels;
 using Brisalin.LANLEVO.PRD.Basics.Library;
-using Brisalin.LANLEVO.PRD.Client.Properties;
-using Brisalin.LANLEVO.PRD.Client.Controls.DockContents.D_Inventory;
 
 namespace Brisalin.LANLEVO.PRD.Client.Controls
 {

@@ -181,11 +181,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                 if (_goodsID != null && _goodsID != 0 && DataSource != null)
                 {
                     DataTable dt = DataSource.Copy();
-                    DataRow[] drows = dt.Select("GGoodsID = " + _goodsID);
+                    DataRow[] drows = dt.Select("GoodsID = " + _goodsID);
                     if (drows.Length == 1)
                     {
-                        GoodsCode = drows[0]["GGoodsCode"] as string;
-                        this.Text = drows[0]["GGoodsCode"] as string;
+                        GoodsCode = drows[0]["GoodsCODE"] as string;
+                        this.Text = drows[0]["GoodsCODE"] as string;
                     }
                 }
                 if (_goodsID == null) 

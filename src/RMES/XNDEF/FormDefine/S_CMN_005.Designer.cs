@@ -190,6 +190,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             this.dgvMouldType.TotalSumColumns = null;
             this.dgvMouldType.ViewRowFilter = "";
             this.dgvMouldType.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvOrganization_CellMouseDoubleClick);
+            this.dgvMouldType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvOrganization_KeyDown);
             // 
             // btnSearch
             // 
@@ -337,6 +338,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             this.IsSaveFormSize = false;
             this.MaximizeBox = false;
             this.Name = "S_CMN_005";
+            this.Load += new System.EventHandler(this.S_CMN_005_Load);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "选择成型线类型";

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using Brisalin.WinForm.Controls;
 using Brisalin.WinForm.Controls.InvoiceLayout;
+using GridItem = Brisalin.WinForm.Controls.InvoiceLayout.GridItem;
+using ItemChangedEventArgs = Brisalin.WinForm.Controls.InvoiceLayout.ItemChangedEventArgs;
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
 using Brisalin.LANLEVO.PRD.Client.CommonModule;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
@@ -1183,6 +1185,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         DataRow dr = dt.NewRow();
                         dr["LayoutItemID"] = e.Item.ID;
                         dr["ItemCode"] = textItem.ItemCode;
+                        dr["ItemStyle"] = (int)textItem.ItemStyle;
                         dt.Rows.Add(dr);
                     }
                 }
@@ -1195,6 +1198,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         DataRow dr = dt.NewRow();
                         dr["LayoutItemID"] = e.Item.ID;
                         dr["ItemCode"] = amount.ItemCode;
+                        dr["ItemStyle"] = (int)amount.ItemStyle;
                         dt.Rows.Add(dr);
                     }
                 }
@@ -1659,6 +1663,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         return;
                     }
                     DataRowView drv = (c_DataGridView.EditingControl as ComboBox).SelectedItem as DataRowView;
+                    ((DataRowView)c_DataGridView.Rows[c_DataGridView.CurrentCell.RowIndex].DataBoundItem)["ItemStyle"] = drv["ItemStyle"];
                     if (Convert.ToInt32(ItemStyle.TotalTextItem) == Convert.ToInt32(drv["ItemStyle"]))
                     {//使用票据设计器自动生成的单行文本
                         TotalTextItem totalTextItem = lbxInvoice.NewItem(ItemType.Amount, false) as TotalTextItem;
@@ -1857,7 +1862,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 }
                 else
                 {
-                    dgvText.Rows.RemoveAt(e.RowIndex);
+                    dgvDetail.Rows.RemoveAt(e.RowIndex);
                 }
             }
             catch (Exception ex)

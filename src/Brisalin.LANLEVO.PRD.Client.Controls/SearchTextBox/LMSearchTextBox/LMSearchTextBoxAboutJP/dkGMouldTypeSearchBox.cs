@@ -152,6 +152,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     if (drs.Length == 1)
                     {
                         this.MouldTypeCode = drs[0]["GMouldTypeCode"] as string;
+                        this.MouldTypeName = drs[0]["GMouldTypeName"] as string;
                         this.Text = drs[0]["GMouldTypeName"] as string;
                     }
                 }

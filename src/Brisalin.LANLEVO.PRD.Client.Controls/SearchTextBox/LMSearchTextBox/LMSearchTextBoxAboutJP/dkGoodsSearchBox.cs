@@ -147,11 +147,12 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                 if (this._goodsID != null && this._goodsID != 0 && DataSource != null)
                 {
                     DataTable dt = DataSource.Copy();
-                    DataRow[] drs = dt.Select("GGoodsID = " + this._goodsID);
+                    DataRow[] drs = dt.Select("GoodsID = " + this._goodsID);
                     if (drs.Length == 1)
                     {
-                        this.GoodsCode = drs[0]["GGoodsCode"] as string;
-                        this.Text = drs[0]["GGoodsName"] as string;
+                        this.GoodsCode = drs[0]["GoodsCODE"] as string;
+                        this.GoodsName = drs[0]["GoodsNAME"] as string;
+                        this.Text = drs[0]["GoodsNAME"] as string;
                     }
                 }
 

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Brisalin.LANLEVO.PRD.Client.CommonModule;
-using Brisalin.LANLEVO.PRD.Basics.BaseResources.Constant;
+using static Brisalin.LANLEVO.PRD.Basics.BaseResources.Constant;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
-using DGKBDK = Brisalin.WinForm.Kernel;
 
 namespace Brisalin.LANLEVO.PRD.Client.Controls
 {

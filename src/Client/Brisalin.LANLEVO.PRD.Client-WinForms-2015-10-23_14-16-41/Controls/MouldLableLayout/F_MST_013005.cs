@@ -31,6 +31,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// </summary>
         public string LogoName { get; set; }
         /// <summary>
+        /// 预览数据（Data：表头，DataDetail：明细）
+        /// </summary>
+        public DataSet DataSource { get; set; }
+        /// <summary>
         /// 当前打印的纸张尺寸
         /// </summary>
         public string PageSizeName { get; set; }

@@ -315,6 +315,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     {
                         _procedureID = Convert.ToInt32(_frmDefectFine.ProductionLineRow["DefectID"]);
                         _procedureCode = _frmDefectFine.ProductionLineRow["DefectCode"].ToString() + "->" + _frmDefectFine.ProductionLineRow["DefectName"].ToString();
+                        _DefectFineID = _procedureID;
+                        _DefectFineCodeCode = _frmDefectFine.ProductionLineRow["DefectCode"].ToString();
                         Text = _frmDefectFine.ProductionLineRow["DefectCode"].ToString();
                     }
                 }
@@ -392,6 +394,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             _procedureName = string.Empty;
             _procedureCode = string.Empty;
             _procedureIDS = string.Empty;
+            _DefectFineID = null;
+            _DefectFineCodeCode = string.Empty;
         }
 
         #region 控件初始化函数

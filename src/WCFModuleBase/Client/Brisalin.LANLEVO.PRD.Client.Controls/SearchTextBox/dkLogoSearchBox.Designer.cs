@@ -43,6 +43,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this.txtLogoName.Size = new System.Drawing.Size(143, 21);
             this.txtLogoName.TabIndex = 4;
             this.txtLogoName.TextChanged += new System.EventHandler(this.txtProcedureName_TextChanged);
+            this.txtLogoName.TextChanged += new System.EventHandler(this.txtProductionLineName_TextChanged);
             this.txtLogoName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProcedureName_KeyDown);
             // 
             // lblLogoName

@@ -158,6 +158,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     System.Data.DataRow[] ret = dt.Select("logoID = " + _logoID);
                     if (ret.Length == 1)
                     {
+                        LogoCode = ret[0]["LogoCode"] as string;
                         Text = ret[0]["LogoCode"] as string;
                         LogoName = ret[0]["LogoName"] as string;
                     }

@@ -43,6 +43,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this.txtProcedureName.Size = new System.Drawing.Size(155, 21);
             this.txtProcedureName.TabIndex = 4;
             this.txtProcedureName.TextChanged += new System.EventHandler(this.txtProcedureName_TextChanged);
+            this.txtProcedureName.TextChanged += new System.EventHandler(this.txtProductionLineName_TextChanged);
             this.txtProcedureName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProcedureName_KeyDown);
             // 
             // lblProcedureName

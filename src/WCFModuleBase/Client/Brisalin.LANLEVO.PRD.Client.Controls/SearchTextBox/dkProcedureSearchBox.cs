@@ -159,6 +159,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     System.Data.DataRow[] ret = dt.Select("procedureID = " + _procedureID);
                     if (ret.Length == 1)
                     {
+                        ProcedureCode = ret[0]["ProcedureCode"] as string;
                         Text = ret[0]["ProcedureCode"] as string;
                         ProcedureName = ret[0]["ProcedureName"] as string;
                     }

@@ -3,15 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using S_Common.S_CMN;
-using Library.BaseApplication;
-using Library.DataManagement;
-using Library.SystemContext;
-using Library.SystemManagement;
-using Library.Message;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
-using Brisalin.LANLEVO.PRD.WCF.DataModels.MdlCommon;
 
 
 namespace Brisalin.LANLEVO.PRD.Client.Controls

@@ -38,6 +38,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
 		public string LogoName { get; set; }
 
 		/// <summary>
+		/// 预览数据（Data：表头，DataDetail：明细）
+		/// </summary>
+		public DataSet DataSource { get; set; }
+
+		/// <summary>
 		/// 纸张尺寸名称
 		/// </summary>
 		public string PageSizeName { get; set; }
@@ -465,6 +470,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
 					this.txtGoodsType.Text = GoodsTypeName;
 					this.txtInvoiceName.Text = LayoutName;
 					this.txtRemarks.Text = Remarks;
+					this.txtLogo.Text = LogoName;
 					this.txtInvoiceSize.Text = PageSizeName;
 
 					this.lbxPreview.ReadLayout( LayoutData );

@@ -197,6 +197,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     if (row.Length == 1)
                     {
                          GroutingLineCode = row[0]["GroutingLineCode"] as string;
+                         GroutingLineName = row[0]["GroutingLineName"] as string;
                          Text = row[0]["GroutingLineName"] as string;
                     }
                 }

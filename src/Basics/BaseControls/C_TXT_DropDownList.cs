@@ -1,0 +1,68 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
+{
+    /// <summary>
+    /// 下拉选择框
+    /// </summary>
+    public class C_TXT_DropDownList : ComboBox
+    {
+        public C_TXT_DropDownList()
+        {
+            this.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        public C_TXT_DropDownList(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        /// <summary>
+        /// 背景色
+        /// </summary>
+        public Color BackgroundColor { get; set; }
+
+        /// <summary>
+        /// 输入错误时的提示信息
+        /// </summary>
+        public string ErrorMessage { get; set; }
+
+        /// <summary>
+        /// 是否设置位置
+        /// </summary>
+        public bool IsSetPosition { get; set; }
+
+        /// <summary>
+        /// 提示背景色
+        /// </summary>
+        public Color PromptBackColor { get; set; }
+
+        /// <summary>
+        /// 提示前景色
+        /// </summary>
+        public Color PromptForeColor { get; set; }
+
+        /// <summary>
+        /// 选中的值（没有数据源或值为空时清除选择）
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                if (this.DataSource == null || string.IsNullOrEmpty(this.ValueMember)
+                    || value == null || "".Equals(value))
+                {
+                    this.SelectedIndex = -1;
+                }
+                else
+                {
+                    base.SelectedValue = value;
+                }
+            }
+        }
+    }
+}
