@@ -11,7 +11,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Example
     /// 宿主程序的部分：登录（替代的登录），然后打开命令行指定的画面或控件。
     /// 用法：mono Example.exe F_MST_012001 [用户代码]
     /// </summary>
-    internal static class Program
+    public static class Program
     {
         [STAThread]
         private static int Main(string[] args)

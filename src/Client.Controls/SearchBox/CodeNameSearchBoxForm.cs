@@ -1,0 +1,156 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Brisalin.LANLEVO.PRD.Basics.Library;
+
+namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
+{
+    /// <summary>
+    /// 按编码、名称查询的查询框画面（F_GoodsType 等的共通部分）
+    /// </summary>
+    public abstract class CodeNameSearchBoxForm : SearchBoxForm
+    {
+        #region 字段定义
+
+        /// <summary>
+        /// 编码列名
+        /// </summary>
+        private readonly string _codeMember;
+
+        /// <summary>
+        /// 名称列名
+        /// </summary>
+        private readonly string _nameMember;
+
+        protected Label lblCode;
+        protected Label lblName;
+        protected TextBox txtCode;
+        protected TextBox txtName;
+
+        #endregion
+
+        #region 构造方法
+
+        /// <summary>
+        /// 构造方法
+        /// </summary>
+        /// <param name="pkMember">主键列名（隐藏）</param>
+        /// <param name="codeMember">编码列名</param>
+        /// <param name="nameMember">名称列名</param>
+        /// <param name="title">项目名（如“产品类别”）</param>
+        protected CodeNameSearchBoxForm(string pkMember, string codeMember, string nameMember, string title)
+        {
+            _codeMember = codeMember;
+            _nameMember = nameMember;
+
+            this.lblCode = new Label { Text = title + "编码", AutoSize = true, Location = new System.Drawing.Point(12, 22) };
+            this.txtCode = new TextBox { Name = "txtCode", Location = new System.Drawing.Point(90, 18), Width = 120 };
+            this.lblName = new Label { Text = title + "名称", AutoSize = true, Location = new System.Drawing.Point(225, 22) };
+            this.txtName = new TextBox { Name = "txtName", Location = new System.Drawing.Point(303, 18), Width = 140 };
+            this.grpQueryConditions.Controls.AddRange(new Control[] { this.lblCode, this.txtCode, this.lblName, this.txtName });
+            this.txtCode.KeyDown += this.txtCondition_KeyDown;
+            this.txtName.KeyDown += this.txtCondition_KeyDown;
+
+            this.AddColumn(pkMember, pkMember, false);
+            this.AddColumn(codeMember, title + "编码", true);
+            this.AddColumn(nameMember, title + "名称", true);
+        }
+
+        #endregion
+
+        #region 属性
+
+        /// <summary>
+        /// 查询框传入的标志条件（只显示末端、生产工号等）
+        /// </summary>
+        protected bool ConditionFlag { get; private set; }
+
+        #endregion
+
+        #region 重写继承方法
+
+        /// <summary>
+        /// 设置查询条件并查询：(名称) 或 (编码, 名称)，最后可带一个 bool 标志
+        /// </summary>
+        public override void SetConditions(params object[] values)
+        {
+            string[] texts = values.OfType<string>().ToArray();
+            if (texts.Length == 1)
+            {
+                this.txtName.Text = texts[0];
+            }
+            else if (texts.Length > 1)
+            {
+                this.txtCode.Text = texts[0];
+                this.txtName.Text = texts[1];
+            }
+            bool[] flags = values.OfType<bool>().ToArray();
+            if (flags.Length > 0)
+            {
+                this.ConditionFlag = flags[flags.Length - 1];
+            }
+            this.QueryData();
+        }
+
+        /// <summary>
+        /// 清空查询条件
+        /// </summary>
+        public override void ClearConditions()
+        {
+            this.txtCode.Clear();
+            this.txtName.Clear();
+        }
+
+        /// <summary>
+        /// 取得数据并按编码、名称过滤
+        /// </summary>
+        protected override bool QueryDataFromOther()
+        {
+            DataTable data = this.GetData();
+            string filter = string.Format("{0} LIKE '%{1}%' AND {2} LIKE '%{3}%'",
+                _codeMember, Utility.SelectFilterLike(this.txtCode.Text.Trim()),
+                _nameMember, Utility.SelectFilterLike(this.txtName.Text.Trim()));
+            this.dgvSelected.DataSource = new DataView(data, filter, null, DataViewRowState.CurrentRows).ToTable();
+            return true;
+        }
+
+        #endregion
+
+        #region 保护方法
+
+        /// <summary>
+        /// 从服务器取得数据
+        /// </summary>
+        protected abstract DataTable GetData();
+
+        /// <summary>
+        /// 追加一个结果列
+        /// </summary>
+        protected void AddColumn(string dataPropertyName, string headerText, bool visible)
+        {
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+            column.Name = dataPropertyName;
+            column.DataPropertyName = dataPropertyName;
+            column.HeaderText = headerText;
+            column.Visible = visible;
+            column.ReadOnly = true;
+            column.Width = 120;
+            this.dgvSelected.Columns.Add(column);
+        }
+
+        #endregion
+
+        #region 控件事件
+
+        private void txtCondition_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                this.QueryData();
+            }
+        }
+
+        #endregion
+    }
+}

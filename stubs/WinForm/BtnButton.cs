@@ -1,0 +1,12 @@
+// Stand-in for the maker's WinForms framework Brisalin.WinForm.* (not available), written from its callers in src/.
+using System.Windows.Forms;
+
+namespace Brisalin.WinForm.Controls
+{
+    /// <summary>
+    /// 按钮（框架控件的代用品，行为同 <see cref="Button"/>）。
+    /// </summary>
+    public class BtnButton : Button
+    {
+    }
+}
