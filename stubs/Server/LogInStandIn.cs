@@ -1,3 +1,4 @@
+// Stand-in for the host's missing sign-in (fills LogInUserInfo.CurrentUser from the server stand-in's data), written from the callers in src/.
 // 替代品：宿主程序的登录（缺失）。应用服务器无法取得，此处按 src/ 中调用方读取
 // LogInUserInfo.CurrentUser 的方式编写：从应用服务器替代品的数据文件中的用户填入当前用户。
 using System;

@@ -1,3 +1,4 @@
+// Stand-in for the application server's WCF proxies (Brisalin.LANLEVO.PRD.WCF.Proxys), written from the callers in src/.
 // 替代品：应用服务器的 WCF 代理（Brisalin.LANLEVO.PRD.WCF.Proxys.*Proxy.Service）。
 // 应用服务器无法取得，此处按 src/ 中调用方的用法编写：各代理的 Service 都返回同一个进程内服务器 StandInServer。
 namespace Brisalin.LANLEVO.PRD.WCF.Proxys

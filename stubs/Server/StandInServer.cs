@@ -1,3 +1,4 @@
+// Stand-in for the application server (answers the WCF proxies in-process from StandInData.xml), written from the callers in src/.
 // 替代品：应用服务器（WCF 服务端）。应用服务器无法取得，此处按 src/ 中调用方的用法编写，
 // 在进程内应答各代理的调用：首次使用时从嵌入的数据文件 StandInData.xml（带架构的 DataSet XML）
 // 载入内存 DataSet，按参数筛选、关联后返回副本（调用方会给结果追加列和行）。

@@ -1,5 +1,6 @@
 // Stand-in for the maker's WinForms framework Brisalin.WinForm.* (not available), written from its callers in src/.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Brisalin.WinForm.Controls
@@ -55,6 +56,27 @@ namespace Brisalin.WinForm.Controls
                 this.LoadForm();
             }
             base.OnLoad(e);
+            this.CenterInsideScreen();
+        }
+
+        /// <summary>
+        /// 居中于所有者并完整留在屏幕的工作区内（同 Windows 上的 CenterParent；
+        /// Mono 不限制在屏幕内，小的所有者窗口靠近屏幕边缘时画面会跑到屏幕外）。
+        /// </summary>
+        private void CenterInsideScreen()
+        {
+            if (this.StartPosition != FormStartPosition.CenterParent || this.Owner == null || this.TopLevel == false)
+            {
+                return;
+            }
+            Rectangle owner = this.Owner.Bounds;
+            Rectangle area = Screen.FromControl(this.Owner).WorkingArea;
+            int x = owner.Left + (owner.Width - this.Width) / 2;
+            int y = owner.Top + (owner.Height - this.Height) / 2;
+            x = Math.Max(area.Left, Math.Min(x, area.Right - this.Width));
+            y = Math.Max(area.Top, Math.Min(y, area.Bottom - this.Height));
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = new Point(x, y);
         }
 
         /// <summary>

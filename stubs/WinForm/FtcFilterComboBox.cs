@@ -76,7 +76,7 @@ namespace Brisalin.WinForm.Controls
 
         /// <summary>
         /// 获取或设置选中项的值（ValueMember 列）。空选项的值为 DBNull；设为 null 或 DBNull.Value 选中空选项。
-        /// 值按内容比较（如 int 与 decimal 的同一数值视为相等）。
+        /// 没有选中项时取与输入文本相同的项的值，都没有时为 null。设置时值按内容比较（如 int 与 decimal 的同一数值视为相等）。
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -85,13 +85,18 @@ namespace Brisalin.WinForm.Controls
             get
             {
                 int index = this.SelectedIndex;
-                if (index < 0 || index >= this.Items.Count)
+                if (index < 0)
                 {
                     // InitValue 设定的、列表中没有的值
                     if (_initText != null && this.Text == _initText)
                     {
                         return _initValue;
                     }
+                    // 输入的文本与某项的显示文本相同时取该项（不区分大小写；空文本即空选项）
+                    index = this.FindStringExact(this.Text);
+                }
+                if (index < 0 || index >= this.Items.Count)
+                {
                     return null;
                 }
                 return this.FilterItemOnProperty(this.Items[index], this.ValueMember);

@@ -40,6 +40,11 @@ namespace Brisalin.WinForm.Controls
         /// </summary>
         protected ISearchBoxForm _searchForm = null;
 
+        /// <summary>
+        /// 查询按钮上的“…”图（不依赖字体，窄按钮上也能显示）
+        /// </summary>
+        private static Bitmap _ellipsisImage = null;
+
         #endregion
 
         #region 控件成员
@@ -53,11 +58,6 @@ namespace Brisalin.WinForm.Controls
         /// 查询按钮
         /// </summary>
         private Button btnSearch;
-
-        /// <summary>
-        /// 查询按钮上的“…”图（不依赖字体，窄按钮上也能显示）
-        /// </summary>
-        private static Bitmap _ellipsisImage = null;
 
         #endregion
 
