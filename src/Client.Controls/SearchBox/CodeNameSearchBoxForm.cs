@@ -52,6 +52,14 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
             this.txtCode.KeyDown += this.txtCondition_KeyDown;
             this.txtName.KeyDown += this.txtCondition_KeyDown;
 
+            // 勾选列绑定 bool 型的 SEL 列（见 QueryDataFromOther）：Mono 的勾选单元格只认 bool 值
+            foreach (DataGridViewCheckBoxColumn sel in new[] { this.dgvSelected.Columns["colSel"], this.dgvChecked.Columns["colChk"] })
+            {
+                sel.TrueValue = true;
+                sel.FalseValue = false;
+            }
+            // 只显示下面定义的列（SetConditions 在画面显示之前就查询，早于 InitForm 关闭自动生成列）
+            this.dgvSelected.AutoGenerateColumns = false;
             this.AddColumn(pkMember, pkMember, false);
             this.AddColumn(codeMember, title + "编码", true);
             this.AddColumn(nameMember, title + "名称", true);
@@ -94,6 +102,18 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         }
 
         /// <summary>
+        /// 打开画面时还没有查询过（由查询按钮打开，不带条件）则查询全部
+        /// </summary>
+        protected override bool LoadForm()
+        {
+            if (this.dgvSelected.DataSource == null)
+            {
+                this.QueryData();
+            }
+            return base.LoadForm();
+        }
+
+        /// <summary>
         /// 清空查询条件
         /// </summary>
         public override void ClearConditions()
@@ -107,11 +127,25 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         /// </summary>
         protected override bool QueryDataFromOther()
         {
+            this.KeepCheckedRows();
             DataTable data = this.GetData();
             string filter = string.Format("{0} LIKE '%{1}%' AND {2} LIKE '%{3}%'",
                 _codeMember, Utility.SelectFilterLike(this.txtCode.Text.Trim()),
                 _nameMember, Utility.SelectFilterLike(this.txtName.Text.Trim()));
-            this.dgvSelected.DataSource = new DataView(data, filter, null, DataViewRowState.CurrentRows).ToTable();
+            DataTable table = new DataView(data, filter, null, DataViewRowState.CurrentRows).ToTable();
+            // 选择列 SEL：bool 型（SearchBoxForm 按“SEL = 1”筛选，服务器带来的字符串列 sel 会出错；
+            // Mono 的勾选单元格只显示、切换 bool 值），且在绑定之前加上（Mono 的表格不绑定绑定之后才追加的列）
+            if (table.Columns.Contains("SEL"))
+            {
+                table.Columns.Remove("SEL");
+            }
+            table.Columns.Add(new DataColumn("SEL", typeof(bool)) { DefaultValue = false });
+            foreach (DataRow row in table.Rows)
+            {
+                row["SEL"] = false;
+            }
+            table.AcceptChanges();
+            this.dgvSelected.DataSource = table;
             return true;
         }
 
@@ -123,6 +157,33 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         /// 从服务器取得数据
         /// </summary>
         protected abstract DataTable GetData();
+
+        /// <summary>
+        /// 多选时，把上次查询结果中勾选的行移到下方的已选表格（dgvChecked），重新查询后仍保留，确定时一并返回
+        /// </summary>
+        private void KeepCheckedRows()
+        {
+            DataTable current = this.dgvSelected.DataSource as DataTable;
+            if (!this.MultiSelect || current == null)
+            {
+                return;
+            }
+            this.dgvSelected.EndEdit();
+            DataTable kept = this.dgvChecked.DataSource as DataTable;
+            if (kept == null)
+            {
+                kept = current.Clone();
+                this.dgvChecked.DataSource = kept;
+            }
+            foreach (DataRow row in current.Rows)
+            {
+                // 按行取值（编辑中的勾选也算）；有主键时同一行只留一行
+                if (true.Equals(row["SEL"]))
+                {
+                    kept.LoadDataRow(row.ItemArray, true);
+                }
+            }
+        }
 
         /// <summary>
         /// 追加一个结果列
