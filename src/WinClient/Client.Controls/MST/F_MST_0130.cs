@@ -383,6 +383,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                             }
                         }
                     }
+                    else if (_isFormDataChanged)
+                        this.DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
