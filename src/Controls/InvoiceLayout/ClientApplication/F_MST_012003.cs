@@ -574,6 +574,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                             }
                         }
                     }
+                    else if (_isFormDataChanged)
+                        DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
