@@ -283,6 +283,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                             this._userCode = rowArray[0]["StaffCode"] as string;
                             this._userName = rowArray[0]["StaffName"] as string;
                             this.Text = rowArray[0]["StaffName"] as string;
+                            this._userRow = rowArray[0];
+                            this._staffEntity = new DKStaffEntity { StaffID = value.Value, StaffCode = this._userCode, StaffName = this._userName };
                         }
                     }
                 }

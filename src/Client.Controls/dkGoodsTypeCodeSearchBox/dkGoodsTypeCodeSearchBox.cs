@@ -213,6 +213,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     {
                         this.Text = drGoodsType[0]["GoodsTypeName"] as string;
                         this.GoodsTypeCode = drGoodsType[0]["GoodsTypeCode"] as string;
+                        this.GoodsTypeName = drGoodsType[0]["GoodsTypeName"] as string;
                     }
                 }
                 if (_goodsTypeID == null)

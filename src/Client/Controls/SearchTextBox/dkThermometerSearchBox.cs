@@ -228,6 +228,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     if (filterRows.Length == 1)
                     {
                         this.ThermometerCode = filterRows[0]["ThermometerCode"] as string;
+                        this.ManagerName = filterRows[0]["ManagerName"] as string;
                         this.Text = filterRows[0]["ManagerName"] as string;
                     }
                 }

@@ -224,6 +224,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     if (filterRows.Length == 1)
                     {
                         this.UserCode = filterRows[0]["UserCode"] as string;
+                        this.UserName = filterRows[0]["UserName"] as string;
                         this.Text = filterRows[0]["UserCode"] as string;
                     }
                 }

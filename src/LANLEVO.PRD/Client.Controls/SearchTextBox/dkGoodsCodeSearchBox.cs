@@ -185,6 +185,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     if (drows.Length == 1)
                     {
                         GoodsCode = drows[0]["GoodsCODE"] as string;
+                        GoodsName = drows[0]["GoodsNAME"] as string;
                         this.Text = drows[0]["GoodsCODE"] as string;
                     }
                 }

@@ -193,6 +193,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     {
                         Text = dataSourceRows[0]["GoodsTypeName"] as string;
                         GoodsTypeCode = dataSourceRows[0]["GoodsTypeCode"] as string;
+                        GoodsTypeName = dataSourceRows[0]["GoodsTypeName"] as string;
                     }
                 }
 
