@@ -60,8 +60,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             GoodsEntity goodsEntity = new GoodsEntity();
             goodsEntity.CeaseFlag = 1;
             goodsEntity.ValueFlag = 1;
-            DataSet ds = SystemModuleProxy.Service.SerachGoods(goodsEntity);
-            return (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
+            return SystemModuleProxy.Service.SerachGoods(goodsEntity).Tables[0];
         }
 
         #endregion

@@ -93,8 +93,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         {
             SearchStaffEntity staffEntity = new SearchStaffEntity();
             staffEntity.ValueFlag = true;
-            DataSet ds = HRModuleProxy.Service.SearchHrStaff(staffEntity);
-            return (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
+            return HRModuleProxy.Service.SearchHrStaff(staffEntity).Tables[0];
         }
 
         #endregion

@@ -56,8 +56,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// </summary>
         protected override DataTable LoadData()
         {
-            DataSet ds = SystemModuleProxy.Service.SearchUserData(new SUserEntity());
-            return (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
+            return SystemModuleProxy.Service.SearchUserData(new SUserEntity()).Tables[0];
         }
 
         #endregion

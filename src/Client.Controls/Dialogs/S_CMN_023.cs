@@ -55,8 +55,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// </summary>
         protected override DataTable LoadData()
         {
-            DataSet ds = SystemModuleProxy.Service.GetKilnData();
-            return (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
+            return SystemModuleProxy.Service.GetKilnData().Tables[0];
         }
 
         #endregion
