@@ -48,6 +48,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Example
                 form = new Form { Text = className, Width = 420, Height = 120 };
                 control.Location = new System.Drawing.Point(12, 12);
                 form.Controls.Add(control);
+                //像设计器生成的画面一样，加入后再设定大小（Mono 在控件自己的 SizeChanged 布局之后才缩放）
+                System.Drawing.Size size = control.Size;
+                control.Size = new System.Drawing.Size(size.Width + 1, size.Height);
+                control.Size = size;
             }
             return form;
         }

@@ -332,8 +332,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                     Reprint(form, "100000009");
                     Reprint(form, "100000003");
                     Assert.Equal(1, pages);
-                    Assert.Contains("条码【100000009】没有对应的产品。", watcher.Messages);
-                    Assert.Equal("此产品类别【洗面器】没有对应的打印模板。", watcher.Messages.Last());
+                    Assert.Equal(new[] { "条码【100000009】没有对应的产品。", "此产品类别【洗面器】没有对应的打印模板。" }, watcher.Messages);
                 }
             }
             finally

@@ -227,9 +227,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         #region transfer organisations (S_CMN_027 over the caller's ID/Name table)
 
         [Theory]
-        [InlineData(nameof(FormUtility.BindtTransferOutOrganizationRowDataSource), "outName", "OUTTECDEPID")]
-        [InlineData(nameof(FormUtility.BindtTransferInOrganizationRowDataSource), "InName", "INTECDEPID")]
-        public void TransferOrganisationWritesThePickedOrganisationIntoTheRow(string method, string nameColumn, string idColumn)
+        [InlineData(nameof(FormUtility.BindtTransferOutOrganizationRowDataSource), "outName", "OUTTECDEPID", 0)]
+        [InlineData(nameof(FormUtility.BindtTransferInOrganizationRowDataSource), "InName", "INTECDEPID", 0)]
+        [InlineData(nameof(FormUtility.BindtTransferInOrganizationRowDataSource), "InName", "INTECDEPID", 1)]
+        public void TransferOrganisationWritesThePickedOrganisationIntoTheRow(string method, string nameColumn, string idColumn, int flag)
         {
             DataTable organisations = new DataTable();
             organisations.Columns.Add("ID", typeof(int));
@@ -238,11 +239,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             organisations.Rows.Add(5, "烧成车间");
             organisations.Rows.Add(2, "质检科");
             MethodInfo info = typeof(FormUtility).GetMethod(method);
-            Bind bind = (g, r, n, c) => (DataTable)info.Invoke(null, new object[] { g, r, n, c, 0, organisations });
+            Bind bind = (g, r, n, c) => (DataTable)info.Invoke(null, new object[] { g, r, n, c, flag, organisations });
             using (Owner owner = new Owner(TransferColumns, new object[] { 1, "PR01", "注浆", null, null, null, null, null, null, 1 }))
             {
                 Seen seen = new Seen();
-                owner.Edit(0, nameColumn, "车间", "", bind, Pick(seen, "烧成车间"));
+                owner.Edit(0, nameColumn, "车间", "", bind, flag == 1 ? Tick(seen, "烧成车间") : Pick(seen, "烧成车间"));
                 Assert.Contains("车间", seen.Texts);
                 Assert.Equal(2, seen.Listed);
                 DataRow row = owner.Live.Single();

@@ -364,8 +364,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                     {
                         Field<TextBox>(form, "txtBarcode").Text = barcode;
                         Click(form, "btnPrint");
-                        Assert.Equal(barcode == "100000009" ? "条码【100000009】没有对应的产品。" : "此产品类别【浴室柜】没有对应的打印模板。",
-                            watcher.Messages.Last());
+                        Assert.Equal(new[] { barcode == "100000009" ? "条码【100000009】没有对应的产品。" : "此产品类别【浴室柜】没有对应的打印模板。" },
+                            watcher.Messages);
                     }
                 }
                 Assert.Equal(0, printed);

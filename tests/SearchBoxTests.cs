@@ -129,11 +129,13 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             }
         }
 
-        /// <summary>Enter as the message loop delivers it: pre-processing (ProcessCmdKey up the parents), then the control's KeyDown.</summary>
-        private static void Enter(Control c)
+        private static void Enter(Control c) => Key(c, Keys.Return);
+
+        /// <summary>A key as the message loop delivers it: pre-processing (ProcessCmdKey up the parents), then the control's KeyDown.</summary>
+        private static void Key(Control c, Keys key)
         {
             c.Focus();
-            Message m = Message.Create(c.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
             if (!c.PreProcessMessage(ref m))
                 typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
         }
@@ -184,6 +186,17 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             ModalWatcher watcher = Press(control, Pick(conditions));
             Assert.Empty(watcher.Messages);
             AssertHolds(control, text, expected);
+        }
+
+        [Theory]
+        [InlineData("dkSemiCheckDefectPositionSearchBox", "txtCode=P2", "DefectFineCode=")]
+        [InlineData("dkDefectSearchBox", "txtDefectCode=D03", "DefectFineID=;DefectFineCode=")]
+        public void ClearControlForgetsThePick(string box, string conditions, string expected)
+        {
+            Control control = Box(box);
+            Press(control, Pick(conditions));
+            control.GetType().GetMethod("ClearControl").Invoke(control, null);
+            AssertHolds(control, "", expected);
         }
 
         [Theory]
@@ -243,6 +256,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [InlineData("admin", "dkUserInfoSearchBox", "IsWorker=True", "", "UserCode", "kiln01,worker01,worker02")]
         [InlineData("worker01", "dkThermometerSearchBox", "", "", "ThermometerCode", "T01")]
         [InlineData("admin", "dkInChecked", "CheckType=1", "", "InCheckedNo", "GB202405001,GB202405002")]
+        [InlineData("admin", "dkDefectSearchBox", "", "txtDefectCode=D0", "DefectCode", "D01,D02,D03,D04")]
         public void DialogListsOnlyTheRowsTheBoxAndConditionsAllow(string user, string box, string boxSettings, string conditions, string column, string listed)
         {
             Assert.True(LogInStandIn.SignIn(user));
@@ -371,14 +385,17 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 Field<DateTimePicker>(f, "dtPBirthdayEnd").Value = new DateTime(1990, 12, 31);
                 Field<ComboBox>(f, "dropGender").SelectedValue = "2";
                 Field<ComboBox>(f, "dropMaritalStatus").SelectedValue = 2;
+                Field<ComboBox>(f, "dropNational").SelectedIndex = 0;
+                Key(Field<ComboBox>(f, "dropNational"), Keys.Back);      // chosen, then no choice again
                 Click(f, "btnOK");
             });
             Assert.Equal(new[] { string.Format(Messages.MSG_CMN_W014, "开始时间", "结束时间") }, messages);
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             var e = dialog.StaffEntity;
-            Assert.Equal("440602199011050022|佛山|13800000000|True|1990-01-01|1991-01-01|2/女|2/已婚",
+            Assert.Equal("440602199011050022|佛山|13800000000|True|1990-01-01|1991-01-01|2/女|2/已婚|/|/",
                 string.Join("|", e.IDCardNo, e.HomeTown, e.Telephone, e.IsCheckBirthday, e.StartBirthday?.ToString("yyyy-MM-dd"),
-                    e.EndBirthday?.ToString("yyyy-MM-dd"), e.Gender + "/" + e.GenderName, e.MaritalStatus + "/" + e.MaritalStatusName));
+                    e.EndBirthday?.ToString("yyyy-MM-dd"), e.Gender + "/" + e.GenderName, e.MaritalStatus + "/" + e.MaritalStatusName,
+                    e.National + "/" + e.NationalName, e.Educational + "/" + e.EducationalName));
         }
     }
 }

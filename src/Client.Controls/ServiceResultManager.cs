@@ -10,13 +10,13 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
     public static class ServiceResultManager
     {
         /// <summary>
-        /// 服务处理结果不是成功时，提示结果消息
+        /// 服务异常时，提示结果消息（业务处理失败由调用方自行提示）
         /// </summary>
         /// <param name="owner">所属画面</param>
         /// <param name="result">服务处理结果</param>
         public static void Invoke(IWin32Window owner, ServiceResultEntity result)
         {
-            if (result == null || result.Status == Constant.ServiceResultStatus.Successful
+            if (result == null || result.Status != Constant.ServiceResultStatus.ServerError
                 || string.IsNullOrEmpty(result.Message))
             {
                 return;

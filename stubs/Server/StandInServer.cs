@@ -174,12 +174,12 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
             }
         }
 
-        /// <summary>缺陷（全部，调用方按 valueflag 筛选）</summary>
+        /// <summary>缺陷（defectKind = VALID_DATA：有效的；ALL_DATA：全部）</summary>
         public DataSet GetDefectData(byte defectKind)
         {
             lock (_sync)
             {
-                DataTable dt = Rows("Defect", null, "DefectCode");
+                DataTable dt = Rows("Defect", r => defectKind != (int)Constant.COMBO_DATA_TYPE.VALID_DATA || IsValid(r), "DefectCode");
                 Join(dt, "DefectTypeID", "DefectType", "DefectTypeID", "DefectTypeName", "DefectTypeName");
                 AddSel(dt, "Sel");
                 return Wrap(dt);

@@ -425,6 +425,11 @@ namespace Brisalin.WinForm.Controls
             {
                 form.Close();
             }
+            if (form != null && !form.IsDisposed)
+            {
+                // 另一个模式画面活动时 Mono 不执行 Close()，画面仍留着
+                form.Dispose();
+            }
             _searchForm = null;
         }
 

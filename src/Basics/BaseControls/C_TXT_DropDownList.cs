@@ -46,6 +46,28 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         public Color PromptForeColor { get; set; }
 
         /// <summary>
+        /// 绑定数据源后不选择任何项（没有选择即没有条件）
+        /// </summary>
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            this.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// Delete、Backspace 键清除选择
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+            {
+                this.SelectedIndex = -1;
+                e.Handled = true;
+            }
+            base.OnKeyDown(e);
+        }
+
+        /// <summary>
         /// 选中的值（没有数据源或值为空时清除选择）
         /// </summary>
         public new object SelectedValue

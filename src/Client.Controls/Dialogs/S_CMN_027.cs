@@ -31,11 +31,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         #region 属性
 
         /// <summary>
-        /// 单选时选择的组织行（ID, Name）
+        /// 选择的组织行（ID, Name；多选时为第一个选中的行）
         /// </summary>
         public DataRow OrganizationRow
         {
-            get { return this.SelectedRow; }
+            get { return this.SelectedTable == null || this.SelectedTable.Rows.Count == 0 ? null : this.SelectedTable.Rows[0]; }
         }
 
         #endregion

@@ -433,6 +433,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this._defectPositionName = string.Empty;
             this._defectPositionCode = string.Empty;
             this._defectPositionIDS = string.Empty;
+            this._DefectFineID = null;
+            this._DefectFineCodeCode = string.Empty;
         }
         #endregion
 
