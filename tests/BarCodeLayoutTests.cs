@@ -88,13 +88,14 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                     {
                         Assert.Equal("80mm×50mm", Field<TextBox>(designer, "txtInvoiceSize").Text);
                         Press(designer, "tsbtnNewTextItem");
-                        PickItem(designer, "B01");
-                        PickItem(designer, "B04");
+                        PickItem(designer, "条码");
+                        PickItem(designer, "产品名称");
+                        PickItem(designer, "产品编码");
                         Press(designer, "tsbtnPrintPreview");
                         Press(designer, "tsbtnSave");
                         designer.Close();
                     }),
-                    Close, Close,   // the item dialogs that picking opens
+                    Close, Close, Close,   // the item dialogs that picking opens
                     Later(preview => { previewedLogo = Field<TextBox>(preview, "txtLogo").Text; preview.Close(); })))
                 {
                     Press(list, "tsbtnAddInvoice");
@@ -106,7 +107,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 DataRow listed = Listed(list).Select("LayoutName = '浴室柜【莱沃【L02】】'").Single();
                 Assert.Equal(new object[] { "002001", 2, 80m, 50m }, new[] { listed["GoodsTypeCode"], listed["LogoID"], listed["Width"], listed["Height"] });
                 DataSet stored = Layout((int)listed["LayoutID"]);
-                Assert.Equal(new[] { "B01:2", "B04:0" }, stored.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"] + ":" + r["ItemStyle"]));
+                Assert.Equal(new[] { "B01:2", "B04:0", "B03:0" }, stored.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"] + ":" + r["ItemStyle"]));
                 LayoutBox box = new LayoutBox(LayoutMode.Print);
                 Assert.True(box.ReadLayout((byte[])stored.Tables[0].Rows[0]["LayoutData"]));
                 Assert.Equal("Barcode", ((TextItem)box.GetItem((int)stored.Tables[1].Rows[0]["LayoutItemID"])).DataMember);
@@ -162,10 +163,12 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 using (ModalWatcher watcher = new ModalWatcher(
                     Later(designer =>
                     {
+                        PickItem(designer, "产品名称");
                         Press(designer, "tsbtnSaveAs");
                         title = designer.Text;
                         designer.Close();
                     }),
+                    Close,   // the picked item's dialog
                     Later(saveAs =>
                     {
                         Field<ScbGoodsType>(saveAs, "scbGoodsType").CheckedData = GoodsType("001002");
@@ -184,7 +187,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 DataRow listed = Listed(list).Select("LayoutName = '洗面器【莱沃【L02】】'").Single();
                 Assert.Equal(new object[] { "001002", 2 }, new[] { listed["GoodsTypeCode"], listed["LogoID"] });
                 DataSet copy = Layout((int)listed["LayoutID"]), original = Layout(2);
-                Assert.Equal(original.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"]), copy.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"]));
+                Assert.Equal(original.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"]).Concat(new[] { "B04" }), copy.Tables[1].Rows.Cast<DataRow>().Select(r => r["ItemCode"]));
                 Assert.Contains("坐便器条码（通用）", Names(list));
             }
             finally
@@ -427,25 +430,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             return Convert.ToInt32(SystemModuleProxy.Service.DoBarCodePrint(request).Result);
         }
 
-        /// <summary>
-        /// Picks a print item in the new row of the designer's 文本数据 grid, which adds the bound layout item.
-        /// Mono's DataGridView mishandles the new row of a grid bound to a DataTable (entering it adds stray
-        /// rows), so the grid's new row is emulated as .NET shows it: a fresh data row, current and editable.
-        /// </summary>
-        private static void PickItem(Form designer, string itemCode)
+        /// <summary>Picks a print item in the new row of the designer's 文本数据 grid as a user does, which adds the bound layout item</summary>
+        private static void PickItem(Form designer, string itemName)
         {
             DataGridView grid = Field<DataGridView>(designer, "dgvText");
-            DataTable items = (DataTable)grid.DataSource;
-            FieldInfo selecting = typeof(F_MST_012003).GetField("_layoutSelectionChanging", BindingFlags.NonPublic | BindingFlags.Instance);
-            grid.AllowUserToAddRows = false;
-            items.Rows.Add(items.NewRow());
-            selecting.SetValue(designer, true);
-            grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["InvoiceItemName"];
-            selecting.SetValue(designer, false);
-            grid.CurrentRow.ReadOnly = false;
-            grid.BeginEdit(true);
-            ((ComboBox)grid.EditingControl).SelectedValue = itemCode;
-            grid.EndEdit();
+            GridInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
         }
 
         private static void Reprint(Form form, string barcode)

@@ -172,11 +172,13 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                     designer => Later(designer, () =>
                     {
                         Assert.Equal("编辑模具标签模板-坐便器模具标签", designer.Text);
+                        PickPrintItem(designer, "产品名称");
                         Click(designer, "tsbtnSaveAs");
                         layoutID = Field<int>(designer, "_invoiceLayoutID");
                         Assert.Equal("编辑模具标签模板-坐便器模具标签（另存）", designer.Text);
                         designer.Close();                                                     // saved: the list is requeried
                     }),
+                    item => item.Close(),                                                     // the picked item's dialog
                     saveAs => Later(saveAs, () =>
                     {
                         Assert.Equal("标签另存为...", saveAs.Text);
@@ -196,7 +198,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 DataRow copy = Rows(list).Single(r => Convert.ToInt32(r["LayoutID"]) == layoutID);
                 Assert.Equal("坐便器模具标签（另存）|另存|浴室家具",
                     string.Join("|", copy["LayoutName"], copy["Remarks"], copy["goodstypename"]));
-                Assert.Equal(ItemCodes(GetLayout(1)), ItemCodes(GetLayout(layoutID)));
+                Assert.Equal(ItemCodes(GetLayout(1)).Concat(new[] { "7:M05" }), ItemCodes(GetLayout(layoutID)));
             }
             finally
             {
@@ -454,31 +456,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             Assert.Equal(text, box.SearchedText.Substring(0, text.Length));
         }
 
-        /// <summary>
-        /// Picks a print item in a new row of the designer's item grid (文本数据), as a user does in its
-        /// combo box. Mono's DataGridView adds the data row as soon as the new row is entered (and once
-        /// more when it is committed), so the designer would find a bound row instead of the new row;
-        /// here the row is added first and entered as the new row is under .NET (not read-only, no
-        /// selection sync for the blank row).
-        /// </summary>
+        /// <summary>Picks a print item in the new row of the designer's item grid (文本数据) as a user does.</summary>
         private static void PickPrintItem(Form designer, string itemName)
         {
             DataGridView grid = Field<DataGridView>(designer, "dgvText");
-            DataTable items = (DataTable)grid.DataSource;
-            FieldInfo selectionChanging = designer.GetType().GetField("_layoutSelectionChanging", BindingFlags.NonPublic | BindingFlags.Instance);
-            grid.AllowUserToAddRows = false;
-            items.Rows.Add(items.NewRow());
-            selectionChanging.SetValue(designer, true);
-            grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["InvoiceItemName"];
-            selectionChanging.SetValue(designer, false);
-            grid.CurrentRow.ReadOnly = false;
-
-            Assert.True(grid.BeginEdit(true));
-            ComboBox combo = (ComboBox)grid.EditingControl;
-            combo.SelectedIndex = combo.Items.Cast<DataRowView>().ToList().FindIndex(v => itemName.Equals(v["ItemName"]));
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();                        // the designer adds the item and opens its property dialog
-            grid.AllowUserToAddRows = true;
+            GridInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
             Assert.NotEqual(DBNull.Value, grid.CurrentRow.Cells["LayoutItemID"].Value);
         }
 

@@ -342,7 +342,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 Apply(f, "txtGroutingLineCode=GL02");
                 Click(f, "btnSearch");
                 Tick(Grid(f), 0);
-                Grid(f).Rows[0].Cells["NoGroutingRreason"].Value = 2;   // 缺模
+                GridInput.Choose(Grid(f), 0, "NoGroutingRreason", "缺模");
                 Click(f, "btnOK");
             });
             AssertHolds(control, "GL02", "GroutingLineIDS=2;NoGroutingId=2;NoGroutingRreasons=2");

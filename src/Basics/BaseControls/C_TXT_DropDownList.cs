@@ -12,6 +12,23 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         public C_TXT_DropDownList()
         {
             this.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.DrawMode = DrawMode.OwnerDrawFixed;
+            this.DrawItem += DrawItemText;
+        }
+
+        /// <summary>
+        /// 绘制下拉项的文本（Mono 不绘制字体大于默认字体的下拉项）
+        /// </summary>
+        internal static void DrawItemText(object sender, DrawItemEventArgs e)
+        {
+            ComboBox combo = (ComboBox)sender;
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < combo.Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, combo.GetItemText(combo.Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
         }
 
         public C_TXT_DropDownList(IContainer container)
