@@ -51,7 +51,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
 
                 Field<ScbGoodsType>(list, "scbGoodsType").ClearValue();
                 CkcCheckedComboBox logos = Field<CkcCheckedComboBox>(list, "ckcLogo");
-                logos.SetItemChecked(Enumerable.Range(0, logos.Items.Count).First(i => Equals(((DataRowView)logos.Items[i])["LogoID"], 1)), true);
+                logos.SelectedIndex = Enumerable.Range(0, logos.Items.Count).First(i => Equals(((DataRowView)logos.Items[i])["LogoID"], 1));
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(logos, new object[] { EventArgs.Empty });   // the user picks 澜莱
                 Press(list, "tsbtnSearch");
                 Assert.Contains("坐便器条码（澜莱）", Names(list));
                 Assert.All(Listed(list).Rows.Cast<DataRow>(), r => Assert.Equal(1, r["LogoID"]));
@@ -69,6 +70,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             try
             {
                 string previewedLogo = null;
+                int cutID = 0;
                 using (ModalWatcher watcher = new ModalWatcher(
                     Later(add =>
                     {
@@ -91,6 +93,22 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                         PickItem(designer, "条码");
                         PickItem(designer, "产品名称");
                         PickItem(designer, "产品编码");
+                        LayoutBox box = Field<LayoutBox>(designer, "lbxInvoice");
+                        DataGridView items = Field<DataGridView>(designer, "dgvText");
+                        LayoutItem[] picked = items.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => box.GetItem(Convert.ToInt32(r.Cells["LayoutItemID"].Value))).ToArray();
+                        box.ClearSelection();
+                        box.SelectItemSingle(picked[2], true);
+                        Press(designer, "tsbtnCut");                   // 剪切 then 粘贴: the item comes back under a new ID
+                        Press(designer, "tsbtnPaste");
+                        Assert.Null(box.GetItem(picked[2].ID));
+                        cutID = picked[2].ID;
+                        picked[1].Left = picked[0].Left + 10;
+                        box.ClearSelection();
+                        box.SelectItemSingle(picked[0], true);
+                        box.SelectItemSingle(picked[1], true);
+                        Press(designer, "tsbtnAlignmentLeft");         // 左对齐 to the first selected item
+                        Assert.Equal(picked[0].Left, picked[1].Left);
                         Press(designer, "tsbtnPrintPreview");
                         Press(designer, "tsbtnSave");
                         designer.Close();
@@ -112,6 +130,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 Assert.True(box.ReadLayout((byte[])stored.Tables[0].Rows[0]["LayoutData"]));
                 Assert.Equal("Barcode", ((TextItem)box.GetItem((int)stored.Tables[1].Rows[0]["LayoutItemID"])).DataMember);
                 Assert.Equal("GoodsName", ((TextItem)box.GetItem((int)stored.Tables[1].Rows[1]["LayoutItemID"])).DataMember);
+                Assert.NotEqual(cutID, (int)stored.Tables[1].Rows[2]["LayoutItemID"]);
+                Assert.Equal("GoodsCode", ((TextItem)box.GetItem((int)stored.Tables[1].Rows[2]["LayoutItemID"])).DataMember);
             }
             finally
             {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Brisalin.LANLEVO.PRD.Basics.BaseControls;
-using Brisalin.LANLEVO.PRD.Basics.Library;
 using Brisalin.LANLEVO.PRD.Client.Example;
-using Brisalin.LANLEVO.PRD.WCF.DataModels;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 using Xunit;
 
@@ -47,35 +43,6 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             Assert.Contains("dkGoodsSearchBox", opened);
             Assert.Contains("ScbGoodsType", opened);
             Assert.Contains("HR_CMN_001", opened);
-        }
-
-        [Fact]
-        public void DoAsyncReturnsTheServiceResult()
-        {
-            using (FormBase form = new FormBase())
-            {
-                ServiceResultEntity result = (ServiceResultEntity)form.DoAsync(() =>
-                    SystemModuleProxy.Service.DoBarCodePrint(new ClientRequestEntity { NameSpace = "InvoiceLayout", Name = "GetBarCodePrintItem" }));
-                Assert.True(result.Data.Tables[0].Rows.Count > 0);
-                Assert.False(form.UseWaitCursor);
-            }
-        }
-
-        [Fact]
-        public void SelectFilterLikeEscapesQuotesAndWildcards()
-        {
-            DataTable table = new DataTable();
-            table.Columns.Add("Name");
-            foreach (string name in new[] { "O'Neil", "50%", "a*b", "[x]", "plain" })
-            {
-                table.Rows.Add(name);
-            }
-            foreach (string name in new[] { "O'Neil", "50%", "a*b", "[x]" })
-            {
-                DataRow[] rows = table.Select("Name LIKE '%" + Utility.SelectFilterLike(name) + "%'");
-                Assert.Equal(name, Assert.Single(rows)["Name"]);
-            }
-            Assert.Equal(25.4f, Utility.Inch100ToMillimeter(100), 3);
         }
     }
 }

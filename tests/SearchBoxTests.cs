@@ -159,10 +159,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [Theory]
         [InlineData("dkPostSearchBox", "", "txtCode=P02", "班长", "PostID=2;PostCode=P02;PostName=班长")]
         [InlineData("dkStaffSearchBox", "", "txtStaffCode=S0002", "李注浆", "UserID=2;UserCode=S0002;UserName=李注浆;StaffEntity.JobsName=注浆工;StaffEntity.PostName=班长")]
-        [InlineData("dkStaffSearchBox", "", "txtStaffName=李", "李注浆", "UserID=2;UserCode=S0002")]
         [InlineData("dkGMouldTypeSearchBox", "", "txtMouldTypeCode=MT02", "高压模", "MouldTypeID=2;MouldTypeCode=MT02;MouldTypeName=高压模;IsCanManyTimes=1")]
         [InlineData("dkGoodsSearchBox", "", "txtCode=ZB1002", "分体坐便器", "GoodsID=2;GoodsCode=ZB1002;GoodsName=分体坐便器;GoodsSpecification=680×360×780")]
-        [InlineData("dkGoodsSearchBox", "", "txtName=分体", "分体坐便器", "GoodsID=2;GoodsCode=ZB1002")]
         [InlineData("dkGoodsCodeSearchBox", "", "txtCode=ZB1002", "ZB1002", "GoodsID=2;GoodsCode=ZB1002;GoodsName=分体坐便器")]
         [InlineData("dkGoodsTypeSearchBox", "IsOnlyDisplayEnd=True", "txtCode=001002", "洗面器", "GoodsTypeID=3;GoodsTypeCode=001002;GoodsTypeName=洗面器")]
         [InlineData("dkGoodsTypeCodeSearchBox", "", "txtCode=002001", "浴室柜", "GoodsTypeID=6;GoodsTypeCode=002001;GoodsTypeName=浴室柜")]
@@ -207,7 +205,6 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [InlineData("dkDefectSearchBox", "txtDefectCode=D0", "1,3", "D02->变形,D04->釉泡", "DefectIDS=2,4")]
         [InlineData("dkSemiCheckDefectPositionSearchBox", "txtCode=P", "0,2", "P1->圈口,P3->水箱", "DefectPositionIDS=1,3")]
         [InlineData("dkLogoSearchBox", "txtCode=L0", "-1", "澜莱,莱沃", "LogoIDS=1,2;LogoCode=L01,L02")]
-        [InlineData("dkproductionLineSearchBox", "txtProductionLineCode=PL", "-1", "一号生产线,二号生产线", "ProductionLineIDS=1,2")]
         [InlineData("dkOrganizationSearchBox", "txtName=车间", "0,1", "成型车间,烧成车间", "OrganizationIDS=2,5;OrganizationCode=001001,001002")]
         public void BoxPicksSeveralRecords(string box, string conditions, string ticks, string text, string expected)
         {

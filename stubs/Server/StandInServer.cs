@@ -87,9 +87,6 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
                 int? valueFlag = goodsEntity == null ? null : goodsEntity.ValueFlag;
                 DataTable dt = Rows("Goods", r => (ceaseFlag == null || ToInt(r["CeaseFlag"]) == ceaseFlag)
                                                && (valueFlag == null || ToInt(r["ValueFlag"]) == valueFlag), "GoodsCode");
-                Join(dt, "GoodsTypeID", "GoodsType", "GoodsTypeID", "GoodsTypeCode", "GoodsTypeCode");
-                Join(dt, "GoodsTypeID", "GoodsType", "GoodsTypeID", "GoodsTypeName", "GoodsTypeName");
-                Join(dt, "LogoID", "Logo", "LogoID", "LogoName", "LogoName");
                 AddSel(dt, "sel");
                 return Wrap(dt);
             }
@@ -138,7 +135,6 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
             {
                 bool onlyWorker = userEntity != null && userEntity.IsWorker == 1;
                 DataTable dt = Rows("User", r => IsValid(r) && (!onlyWorker || ToInt(r["IsWorker"]) == 1), "UserCode");
-                Join(dt, "OrganizationID", "Organization", "OrganizationID", "OrganizationName", "OrganizationName");
                 AddSel(dt, "sel");
                 return Wrap(dt);
             }
@@ -256,7 +252,6 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
             {
                 HashSet<int> ids = IdList(entity == null ? null : entity.ProcuteLineIDS);
                 DataTable dt = Rows("Procedure", r => IsValid(r) && InList(ids, r["ProductionLineID"]), "procedureCode");
-                Join(dt, "ProductionLineID", "ProductionLine", "ProductionLineID", "ProductionLineName", "ProductionLineName");
                 AddSel(dt, "Sel");
                 return Wrap(dt);
             }

@@ -9,7 +9,7 @@ namespace Brisalin.WinForm.Controls
 {
     /// <summary>
     /// 多选下拉框：下拉列表的每项前有复选框，选择一项即切换其勾选；
-    /// 文本部分显示已勾选项的显示文本（以“,”分隔）。Delete／Backspace 清空勾选。
+    /// 文本部分显示已勾选项的显示文本（以“,”分隔）。
     /// HasNullData 为 true 时最前面有一个空选项，选择它清空全部勾选。
     /// </summary>
     public class CkcCheckedComboBox : ComboBox
@@ -147,38 +147,6 @@ namespace Brisalin.WinForm.Controls
         }
 
         /// <summary>
-        /// 获取指定项的勾选状态。
-        /// </summary>
-        /// <param name="index">项的索引</param>
-        /// <returns>勾选时为 true</returns>
-        public bool GetItemChecked(int index)
-        {
-            return _checkedIndexes.Contains(index);
-        }
-
-        /// <summary>
-        /// 设置指定项的勾选状态（空选项不能勾选）。
-        /// </summary>
-        /// <param name="index">项的索引</param>
-        /// <param name="value">是否勾选</param>
-        public void SetItemChecked(int index, bool value)
-        {
-            if (index < 0 || index >= this.Items.Count)
-            {
-                throw new ArgumentOutOfRangeException("index");
-            }
-            if (value && !this.IsNullItem(index))
-            {
-                _checkedIndexes.Add(index);
-            }
-            else
-            {
-                _checkedIndexes.Remove(index);
-            }
-            this.ShowCheckedText();
-        }
-
-        /// <summary>
         /// 按列表顺序取得已勾选项的索引。
         /// </summary>
         private List<int> GetCheckedIndexes()
@@ -284,42 +252,6 @@ namespace Brisalin.WinForm.Controls
         {
             e.Handled = true;
             base.OnKeyPress(e);
-        }
-
-        /// <summary>
-        /// Delete／Backspace 清空勾选；下拉列表未打开时上下键不改变选择。
-        /// </summary>
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
-            {
-                this.ClearValue();
-                e.Handled = true;
-                e.SuppressKeyPress = true;
-            }
-            else if (!this.DroppedDown && !e.Alt
-                && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down
-                    || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown
-                    || e.KeyCode == Keys.Home || e.KeyCode == Keys.End))
-            {
-                e.Handled = true;
-                e.SuppressKeyPress = true;
-            }
-            base.OnKeyDown(e);
-        }
-
-        /// <summary>
-        /// 下拉列表未打开时，鼠标滚轮不改变选择。
-        /// </summary>
-        protected override void OnMouseWheel(MouseEventArgs e)
-        {
-            HandledMouseEventArgs handled = e as HandledMouseEventArgs;
-            if (handled != null && !this.DroppedDown)
-            {
-                handled.Handled = true;
-                return;
-            }
-            base.OnMouseWheel(e);
         }
 
         /// <summary>

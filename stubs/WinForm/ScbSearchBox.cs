@@ -40,11 +40,6 @@ namespace Brisalin.WinForm.Controls
         /// </summary>
         protected ISearchBoxForm _searchForm = null;
 
-        /// <summary>
-        /// 查询按钮上的“…”图（不依赖字体，窄按钮上也能显示）
-        /// </summary>
-        private static Bitmap _ellipsisImage = null;
-
         #endregion
 
         #region 控件成员
@@ -85,7 +80,6 @@ namespace Brisalin.WinForm.Controls
             this.txtCondition1.Name = "txtCondition1";
             this.txtCondition1.TabIndex = 0;
             this.txtCondition1.TextChanged += new EventHandler(this.txtCondition1_TextChanged);
-            this.txtCondition1.KeyDown += new KeyEventHandler(this.txtCondition1_KeyDown);
             // 
             // btnSearch
             // 
@@ -94,8 +88,8 @@ namespace Brisalin.WinForm.Controls
             this.btnSearch.Size = new Size(21, 21);
             this.btnSearch.TabIndex = 1;
             this.btnSearch.TabStop = false;
-            this.btnSearch.Image = EllipsisImage;
-            this.btnSearch.ImageAlign = ContentAlignment.MiddleCenter;
+            this.btnSearch.Font = new Font(this.Font.FontFamily, 7f);   // Mono 在 21×21 的按钮上不画默认字体的文字
+            this.btnSearch.Text = "…";
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
             // 
@@ -107,30 +101,6 @@ namespace Brisalin.WinForm.Controls
             this.Size = new Size(120, 21);
             this.ResumeLayout(false);
             this.PerformLayout();
-        }
-
-        /// <summary>
-        /// 取得查询按钮上的“…”图（各控件共用）。
-        /// </summary>
-        private static Bitmap EllipsisImage
-        {
-            get
-            {
-                if (_ellipsisImage == null)
-                {
-                    Bitmap image = new Bitmap(10, 2);
-                    using (Graphics graphics = Graphics.FromImage(image))
-                    {
-                        graphics.Clear(Color.Transparent);
-                        for (int i = 0; i < 3; i++)
-                        {
-                            graphics.FillRectangle(SystemBrushes.ControlText, i * 4, 0, 2, 2);
-                        }
-                    }
-                    _ellipsisImage = image;
-                }
-                return _ellipsisImage;
-            }
         }
 
         #endregion
@@ -497,16 +467,6 @@ namespace Brisalin.WinForm.Controls
         private void btnSearch_Click(object sender, EventArgs e)
         {
             this.PerformSearch(SearchBoxValueFrom.Button);
-        }
-
-        private void txtCondition1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter && !e.Alt && !e.Control && !e.Shift)
-            {
-                e.Handled = true;
-                e.SuppressKeyPress = true;
-                this.PerformSearch(SearchBoxValueFrom.Textbox);
-            }
         }
 
         /// <summary>

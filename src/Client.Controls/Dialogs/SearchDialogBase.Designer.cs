@@ -183,11 +183,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             // Sel
             // 
             this.Sel.DataPropertyName = "Sel";
-            this.Sel.FalseValue = false;
+            this.Sel.FalseValue = "0";
             this.Sel.HeaderText = "选择";
-            this.Sel.IndeterminateValue = false;
+            this.Sel.IndeterminateValue = "0";
             this.Sel.Name = "Sel";
-            this.Sel.TrueValue = true;
+            this.Sel.TrueValue = "1";
             this.Sel.Visible = false;
             this.Sel.Width = 40;
             // 

@@ -382,7 +382,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 this.dgvData.EndEdit();
                 foreach (DataRow row in table.Rows)
                 {
-                    row[SelColumnName] = this.chkChooseAll.Checked;
+                    row[SelColumnName] = this.chkChooseAll.Checked ? "1" : "0";
                 }
                 this.dgvData.Invalidate();
             }
@@ -539,15 +539,15 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 table.AcceptChanges();
             }
 
-            //交给调用方的数据（多选时 Sel 为文本 "1"/"0"）
-            DataTable result = table == null ? null : this.ToResultTable(table);
+            //交给调用方的数据（多选时 Sel 为 "1"/"0"）
+            DataTable result = table == null ? null : table.Copy();
             DataTable selected = result == null ? null : result.Clone();
             DataRow selectedRow = null;
             if (result != null && this._isMultiSelect)
             {
                 foreach (DataRow row in result.Rows)
                 {
-                    if ("1".Equals(row[SelColumnName]))
+                    if ("1".Equals(Convert.ToString(row[SelColumnName])))
                     {
                         selected.ImportRow(row);
                     }
@@ -610,56 +610,14 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         }
 
         /// <summary>
-        /// 多选时一览的数据的选择列 Sel 换成 bool 列（原来的 "1"、1、true 为选中）
+        /// 多选时一览的数据没有选择列 Sel 时加上（"1"：选中，"0"：未选中）
         /// </summary>
         private void PrepareSelColumn(DataTable table)
         {
-            DataColumn column = table.Columns.Contains(SelColumnName) ? table.Columns[SelColumnName] : null;
-            DataColumn boolColumn = table.Columns.Add(SelColumnName + "_" + Guid.NewGuid().ToString("N"), typeof(bool));
-            foreach (DataRow row in table.Rows)
+            if (!table.Columns.Contains(SelColumnName))
             {
-                row[boolColumn] = column != null && IsChecked(row[column]);
+                table.Columns.Add(new DataColumn(SelColumnName, typeof(string)) { DefaultValue = "0" });
             }
-            if (column != null)
-            {
-                int ordinal = column.Ordinal;
-                table.Columns.Remove(column);
-                boolColumn.SetOrdinal(ordinal);
-            }
-            boolColumn.ColumnName = SelColumnName;
-            boolColumn.DefaultValue = false;
-        }
-
-        /// <summary>
-        /// 一览的数据转换为交给调用方的数据（多选时 Sel 为文本 "1"/"0"，单选时原样复制）
-        /// </summary>
-        private DataTable ToResultTable(DataTable table)
-        {
-            if (!this._isMultiSelect || !table.Columns.Contains(SelColumnName))
-            {
-                return table.Copy();
-            }
-            DataTable result = table.Clone();
-            int selIndex = table.Columns[SelColumnName].Ordinal;
-            result.Columns[selIndex].DataType = typeof(string);
-            result.Columns[selIndex].DefaultValue = "0";
-            foreach (DataRow row in table.Rows)
-            {
-                object[] values = row.ItemArray;
-                values[selIndex] = IsChecked(values[selIndex]) ? "1" : "0";
-                result.Rows.Add(values);
-            }
-            result.AcceptChanges();
-            return result;
-        }
-
-        /// <summary>
-        /// 选择列的值是否为选中（"1"、1、true）
-        /// </summary>
-        private static bool IsChecked(object value)
-        {
-            string text = value + "";
-            return "1".Equals(text) || bool.TrueString.Equals(text, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -52,12 +52,6 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
             this.txtCode.KeyDown += this.txtCondition_KeyDown;
             this.txtName.KeyDown += this.txtCondition_KeyDown;
 
-            // 勾选列绑定 bool 型的 SEL 列（见 QueryDataFromOther）：Mono 的勾选单元格只认 bool 值
-            foreach (DataGridViewCheckBoxColumn sel in new[] { this.dgvSelected.Columns["colSel"], this.dgvChecked.Columns["colChk"] })
-            {
-                sel.TrueValue = true;
-                sel.FalseValue = false;
-            }
             // 只显示下面定义的列（SetConditions 在画面显示之前就查询，早于 InitForm 关闭自动生成列）
             this.dgvSelected.AutoGenerateColumns = false;
             this.AddColumn(pkMember, pkMember, false);
@@ -133,16 +127,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
                 _codeMember, Utility.SelectFilterLike(this.txtCode.Text.Trim()),
                 _nameMember, Utility.SelectFilterLike(this.txtName.Text.Trim()));
             DataTable table = new DataView(data, filter, null, DataViewRowState.CurrentRows).ToTable();
-            // 选择列 SEL：bool 型（SearchBoxForm 按“SEL = 1”筛选，服务器带来的字符串列 sel 会出错；
-            // Mono 的勾选单元格只显示、切换 bool 值），且在绑定之前加上（Mono 的表格不绑定绑定之后才追加的列）
-            if (table.Columns.Contains("SEL"))
+            // 多选的选择列 SEL 在绑定之前加上（Mono 的表格不绑定绑定之后才追加的列）
+            if (!table.Columns.Contains("SEL"))
             {
-                table.Columns.Remove("SEL");
-            }
-            table.Columns.Add(new DataColumn("SEL", typeof(bool)) { DefaultValue = false });
-            foreach (DataRow row in table.Rows)
-            {
-                row["SEL"] = false;
+                table.Columns.Add(new DataColumn("SEL", typeof(int)) { DefaultValue = 0 });
             }
             table.AcceptChanges();
             this.dgvSelected.DataSource = table;
@@ -178,7 +166,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
             foreach (DataRow row in current.Rows)
             {
                 // 按行取值（编辑中的勾选也算）；有主键时同一行只留一行
-                if (true.Equals(row["SEL"]))
+                if ("1".Equals(Convert.ToString(row["SEL"])))
                 {
                     kept.LoadDataRow(row.ItemArray, true);
                 }
