@@ -454,7 +454,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         private static void PickItem(Form designer, string itemName)
         {
             DataGridView grid = Field<DataGridView>(designer, "dgvText");
-            GridInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
+            UserInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
         }
 
         private static void Reprint(Form form, string barcode)

@@ -443,10 +443,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         private static void PickSearchBox(ScbSearchBox box, string text)
         {
             TextBox txt = box.Controls.OfType<TextBox>().Single();
-            txt.Focus();
             txt.Text = text;
-            Message enter = Message.Create(txt.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
-            txt.PreProcessMessage(ref enter);
+            UserInput.Enter(txt);
             Application.DoEvents();
             Form form = (Form)box.SearchForm;
             DataGridView grid = form.Controls.Find("dgvSelected", true).OfType<DataGridView>().Single();
@@ -460,7 +458,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         private static void PickPrintItem(Form designer, string itemName)
         {
             DataGridView grid = Field<DataGridView>(designer, "dgvText");
-            GridInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
+            UserInput.Choose(grid, grid.NewRowIndex, "InvoiceItemName", itemName);
             Assert.NotEqual(DBNull.Value, grid.CurrentRow.Cells["LayoutItemID"].Value);
         }
 

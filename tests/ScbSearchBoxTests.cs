@@ -121,10 +121,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         private static Form TypeAndEnter(ScbSearchBox box, string text)
         {
             TextBox txt = box.Controls.OfType<TextBox>().Single();
-            txt.Focus();
             txt.Text = text;
-            Message enter = Message.Create(txt.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
-            txt.PreProcessMessage(ref enter);
+            UserInput.Enter(txt);
             Application.DoEvents();
             Assert.True(((Form)box.SearchForm).Visible);
             return (Form)box.SearchForm;

@@ -69,11 +69,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         /// <summary>Ticks a row's check column with a mouse click on its cell.</summary>
         private static void Tick(DataGridView g, int row)
         {
-            DataGridViewColumn sel = g.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn && c.Visible);
-            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(sel.Index, row, false);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
+            UserInput.Click(g, row, g.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewCheckBoxColumn && c.Visible).Name);
             g.EndEdit();
         }
 
@@ -127,17 +123,6 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 string[] kv = pair.Split(new[] { '=' }, 2);
                 Assert.True(kv[1] == Read(box, kv[0]), kv[0] + ": expected " + kv[1] + ", got " + Read(box, kv[0]));
             }
-        }
-
-        private static void Enter(Control c) => Key(c, Keys.Return);
-
-        /// <summary>A key as the message loop delivers it: pre-processing (ProcessCmdKey up the parents), then the control's KeyDown.</summary>
-        private static void Key(Control c, Keys key)
-        {
-            c.Focus();
-            Message m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!c.PreProcessMessage(ref m))
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
         }
 
         /// <summary>Shows a dialog that no box opens; the handler acts once it is shown (after Load); returns the message boxes.</summary>
@@ -287,8 +272,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             {
                 TextBox condition = Field<TextBox>(f, codeBox);
                 condition.Text = code;
-                if (f is SearchDialogBase) Enter(condition); else Click(f, "btnSearch");
-                Enter(Grid(f));
+                if (f is SearchDialogBase) UserInput.Enter(condition); else Click(f, "btnSearch");
+                UserInput.Enter(Grid(f));
             });
             Assert.Equal(text, control.Text);
         }
@@ -339,7 +324,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 Apply(f, "txtGroutingLineCode=GL02");
                 Click(f, "btnSearch");
                 Tick(Grid(f), 0);
-                GridInput.Choose(Grid(f), 0, "NoGroutingRreason", "缺模");
+                UserInput.Choose(Grid(f), 0, "NoGroutingRreason", "缺模");
                 Click(f, "btnOK");
             });
             AssertHolds(control, "GL02", "GroutingLineIDS=2;NoGroutingId=2;NoGroutingRreasons=2");
@@ -383,7 +368,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 Field<ComboBox>(f, "dropGender").SelectedValue = "2";
                 Field<ComboBox>(f, "dropMaritalStatus").SelectedValue = 2;
                 Field<ComboBox>(f, "dropNational").SelectedIndex = 0;
-                Key(Field<ComboBox>(f, "dropNational"), Keys.Back);      // chosen, then no choice again
+                UserInput.Key(Field<ComboBox>(f, "dropNational"), Keys.Back);      // chosen, then no choice again
                 Click(f, "btnOK");
             });
             Assert.Equal(new[] { string.Format(Messages.MSG_CMN_W014, "开始时间", "结束时间") }, messages);

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
 {
     /// <summary>
-    /// A user's input into a grid as Mono's DataGridView receives it: mouse events on a cell, keys through
-    /// the focused control's message pre-processing.
+    /// A user's input as Mono's controls receive it: mouse events on a grid cell, keys through the focused
+    /// control's message pre-processing (ProcessCmdKey up the parents), then its own KeyDown.
     /// </summary>
-    internal static class GridInput
+    internal static class UserInput
     {
         /// <summary>
         /// Chooses an item of a combo cell: a click makes the cell current, a second one opens its combo box,
@@ -36,10 +36,13 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         /// <summary>Enter pressed in the control.</summary>
-        public static void Enter(Control control)
+        public static void Enter(Control control) => Key(control, Keys.Return);
+
+        /// <summary>A key pressed in the control.</summary>
+        public static void Key(Control control, Keys key)
         {
             control.Focus();
-            Message message = Message.Create(control.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Return, IntPtr.Zero);
+            Message message = Message.Create(control.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
             if (!control.PreProcessMessage(ref message))
             {
                 typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { message });
