@@ -90,6 +90,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 this._userCode = string.Empty;
                 this._userName = string.Empty;
                 this._userRow = null;
+                this._staffEntity = new DKStaffEntity();
             }
         }
 
@@ -267,6 +268,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 this._userCode = string.Empty;
                 this._userName = string.Empty;
                 this.Text = string.Empty;
+                this._userRow = null;
+                this._staffEntity = new DKStaffEntity();
                 if (value.HasValue)
                 {
                     if (this.DataSource == null)
