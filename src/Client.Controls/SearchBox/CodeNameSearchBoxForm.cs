@@ -23,6 +23,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         /// </summary>
         private readonly string _nameMember;
 
+        /// <summary>
+        /// 主键列名
+        /// </summary>
+        private readonly string _pkMember;
+
         protected Label lblCode;
         protected Label lblName;
         protected TextBox txtCode;
@@ -43,6 +48,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         {
             _codeMember = codeMember;
             _nameMember = nameMember;
+            _pkMember = pkMember;
 
             this.lblCode = new Label { Text = title + "编码", AutoSize = true, Location = new System.Drawing.Point(12, 22) };
             this.txtCode = new TextBox { Name = "txtCode", Location = new System.Drawing.Point(90, 18), Width = 120 };
@@ -161,6 +167,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
             if (kept == null)
             {
                 kept = current.Clone();
+                kept.PrimaryKey = new DataColumn[] { kept.Columns[_pkMember] };
                 this.dgvChecked.DataSource = kept;
             }
             foreach (DataRow row in current.Rows)
