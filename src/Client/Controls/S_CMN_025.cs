@@ -88,6 +88,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         {
             InitializeComponent();
             this.txtDefectCode.Text = DefectFineCode;
+            SetDefectFineCodeCode = DefectFineCode;
             btnSearch.Text = ButtonText.BTN_SEARCH;
             btnOK.Text = ButtonText.BTN_OK;
             btnClose.Text = ButtonText.BTN_CANCEL;
