@@ -208,7 +208,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [InlineData("dkGoodsCodeSearchBox", "GoodsID=2", "ZB1002", "GoodsCode=ZB1002;GoodsName=分体坐便器")]
         [InlineData("dkGoodsTypeSearchBox", "GoodsTypeID=3", "洗面器", "GoodsTypeCode=001002;GoodsTypeName=洗面器")]
         [InlineData("dkGoodsTypeCodeSearchBox", "GoodsTypeID=3", "洗面器", "GoodsTypeCode=001002;GoodsTypeName=洗面器")]
-        [InlineData("dkThermometerSearchBox", "ThermometerID=2", "李注浆", "ThermometerCode=T02;ManagerName=李注浆")]
+        [InlineData("dkThermometerSearchBox", "ThermometerID=2", "T02", "ThermometerCode=T02;ManagerName=李注浆")]
         [InlineData("dkUserInfoSearchBox", "UserID=3", "worker02", "UserCode=worker02;UserName=李注浆")]
         [InlineData("dkproductionLineSearchBox", "ProductionLineID=2", "PL02", "ProductionLineCode=PL02;ProductionLineName=二号生产线")]
         [InlineData("dkInChecked", "InCheckedID=2", "PD202405002", "InCheckedNo=PD202405002")]

@@ -229,7 +229,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                     {
                         this.ThermometerCode = filterRows[0]["ThermometerCode"] as string;
                         this.ManagerName = filterRows[0]["ManagerName"] as string;
-                        this.Text = filterRows[0]["ManagerName"] as string;
+                        this.Text = filterRows[0]["ThermometerCode"] as string;
                     }
                 }
                 if (this._thermometerID == null)
