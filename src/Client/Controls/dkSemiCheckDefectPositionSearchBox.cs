@@ -340,6 +340,8 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
             this.txtJobs.Text = "";
             this._DefectFineID = null;
             this._DefectFineCodeCode = string.Empty;
+            this._defectPositionID = null;
+            this._defectPositionIDS = string.Empty;
         }
         /// <summary>
         /// 文本框内容变化
