@@ -1623,10 +1623,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     {
                         if (dataGridView.Rows.Count > dataRow.Index)
                         {
-                            for (var i = rowIndex; i >= 0; --i)
-                            {
-                                dataGridView.Rows.RemoveAt(i);
-                            }
+                            dataGridView.Rows.RemoveAt(rowIndex);
                         }
                         var sourceTable = (DataTable)dataGridView.DataSource;
                         var dataR = sourceTable.NewRow();
@@ -1640,7 +1637,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         }
                         foreach (DataColumn col in sourceTable.Columns)
                         {
-                            col.AllowDBNull = false;
+                            col.AllowDBNull = true;
                         }
 
                         dataR["procedureID"] = selectDefine.ProductionLineRow["procedureID"].ToString();
