@@ -71,6 +71,11 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         private bool _isFormDataChanged = false;
 
         /// <summary>
+        /// 最近一次保存是否成功
+        /// </summary>
+        private bool _isSaveSucceeded = false;
+
+        /// <summary>
         /// 票据内项目变更事件中表格、边框项目变更事件是否已被调用标志
         /// </summary>
         private bool _layoutSelectionChanging = false;
@@ -381,6 +386,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         {
             try
             {
+                _isSaveSucceeded = false;
                 // 格式化要保存到服务器端的数据
                 _saveData = new DataSet();
                 SetSaveLayoutData(ref _saveData, _invoiceLayoutID);
@@ -394,6 +400,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (0 < saveCount)
                     {
                         MessageBox.Show(string.Format("{0}的{1}操作成功完成了。", "新建条码打印格式", "保存"), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        _isSaveSucceeded = true;
                         _invoiceLayoutID = saveCount;
                         Text = string.Format(F_MST_012001.TITLE_F_MST_012002_EDIT, txtInvoiceName.Text.Trim());
                         _invoiceLayoutDataTable = _saveData.Tables[0];
@@ -413,6 +420,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (0 < saveCount)
                     {
                         MessageBox.Show(string.Format("{0}的{1}操作成功完成了。", "编辑条码打印格式", "保存"), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        _isSaveSucceeded = true;
                     }
                     else
                     {
@@ -529,7 +537,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (DialogResult.Yes == dr)
                     {
                         tsbtnSave_Click(sender, e);
-                        DialogResult = DialogResult.OK;
+                        if (_isSaveSucceeded)
+                            DialogResult = DialogResult.OK;
+                        else
+                            e.Cancel = true;
                     }
                     else if (DialogResult.Cancel == dr)
                     {
@@ -556,7 +567,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         if (DialogResult.Yes == dr)
                         {
                             tsbtnSave_Click(sender, e);
-                            DialogResult = DialogResult.OK;
+                            if (_isSaveSucceeded)
+                                DialogResult = DialogResult.OK;
+                            else
+                                e.Cancel = true;
                         }
                         else if (DialogResult.Cancel == dr)
                         {
@@ -1694,6 +1708,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         DataRowView drv = (dgvDetail.EditingControl as ComboBox).SelectedItem as DataRowView;
                         dgvDetail.Rows[dgvDetail.CurrentCell.RowIndex].Cells["LayoutGridItemID"].Value = textItem.ID;
                         dgvDetail.Rows[dgvDetail.CurrentCell.RowIndex].Cells["ItemCodeDetail"].Value = drv["ItemCode"].ToString();
+                        lbxInvoice.DeletetItem(textItem);
                     }
                     else
                     {
