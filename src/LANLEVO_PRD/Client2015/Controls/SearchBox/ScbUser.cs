@@ -98,7 +98,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
         /// 是否是生产工号
         /// </summary>
         [Description("是否是生产工号")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IsWorker { get; set; }
         #endregion
 
