@@ -327,6 +327,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
         private void txtJobs_KeyDown(object sender, KeyEventArgs e)
         {
             txtJobs.Text = "";
+            _procedureIDS = string.Empty;
             _DefectFineID = null;
             _DefectFineCodeCode = string.Empty;
         }
