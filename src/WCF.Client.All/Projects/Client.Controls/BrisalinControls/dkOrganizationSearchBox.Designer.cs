@@ -91,7 +91,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// <summary>
         /// 获取和设置是否只显示末端组织机构
         /// </summary>
-        [Description("获取和设置是否只显示末端组织机构。"), DefaultValue(true)]
+        [Description("获取和设置是否只显示末端组织机构。"), DefaultValue(false)]
         public bool IsOnlyDisplayEnd
         {
             get { return _isOnlyDisplayEnd; }
@@ -190,7 +190,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 {
                     if (DataSource == null)
                     {
-                            DataSource = SystemModuleProxy.Service.GetOrganizationData((int)Constant.PageInfo.GridDataAll,_isOnlyDisplayEnd ? (int)Constant.COMBO_DATA_TYPE.VALID_DATA : (int)Constant.COMBO_DATA_TYPE.ALL_DATA);
+                            DataSource = SystemModuleProxy.Service.GetOrganizationData((int)Constant.PageInfo.GridDataAll,_IsOnlyShowValid ? (int)Constant.COMBO_DATA_TYPE.VALID_DATA : (int)Constant.COMBO_DATA_TYPE.ALL_DATA);
                         SetFilter(DataSource);
                     }
                     if (value != null && value != 0 && DataSource != null)
@@ -350,7 +350,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             if (!Enabled)return;
             if (DataSource == null)
             {
-                DataSource = SystemModuleProxy.Service.GetOrganizationData((int)Constant.PageInfo.GridDataAll, _isOnlyDisplayEnd ? (int)Constant.COMBO_DATA_TYPE.VALID_DATA : (int)Constant.COMBO_DATA_TYPE.ALL_DATA);
+                DataSource = SystemModuleProxy.Service.GetOrganizationData((int)Constant.PageInfo.GridDataAll, _IsOnlyShowValid ? (int)Constant.COMBO_DATA_TYPE.VALID_DATA : (int)Constant.COMBO_DATA_TYPE.ALL_DATA);
             }
             if (_frmOrganization != null)
             {
