@@ -77,6 +77,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// 单据格式否被变更过
         /// </summary>
         private bool _isFormDataChanged = false;
+        /// <summary>
+        /// 最近一次保存是否成功
+        /// </summary>
+        private bool _isSaveSucceeded = false;
         #endregion
 
 
@@ -171,6 +175,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         {
             try
             {
+                _isSaveSucceeded = false;
                 _saveData = new DataSet();
                 SetSaveLayoutData(ref _saveData,_invoiceLayoutID);
                 SetSaveLayoutItemData(ref _saveData);
@@ -186,6 +191,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (backauditid > 0)
                     {
                         MessageBox.Show(string.Format("{0}的{1}操作成功完成了。", "新建标签格式", "保存"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        _isSaveSucceeded = true;
 
                         _invoiceLayoutID = backauditid;
                         this.Text = string.Format(F_MST_013001.TITLE_F_MST_013002_EDIT, this.txtInvoiceName.Text.Trim());
@@ -210,6 +216,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (backauditid > 0)
                     {
                         MessageBox.Show(string.Format("{0}的{1}操作成功完成了。", "编辑标签格式", "保存"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        _isSaveSucceeded = true;
                     }
                     else
                     {
@@ -338,7 +345,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     if (_msgResult == DialogResult.Yes)
                     {
                         tsbtnSave_Click(sender, e);
-                        this.DialogResult = DialogResult.OK;
+                        if (_isSaveSucceeded)
+                            this.DialogResult = DialogResult.OK;
+                        else
+                            e.Cancel = true;
                     }
                     else if (_msgResult == DialogResult.Cancel)
                     {
@@ -365,7 +375,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         if (_msgResult == DialogResult.Yes)
                         {
                             tsbtnSave_Click(sender, e);
-                            this.DialogResult = DialogResult.OK;
+                            if (_isSaveSucceeded)
+                                this.DialogResult = DialogResult.OK;
+                            else
+                                e.Cancel = true;
                         }
                         else if (_msgResult == DialogResult.Cancel)
                         {
@@ -1861,6 +1874,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                     DataRowView drv = ((dgvDetail.EditingControl as ComboBox).SelectedItem as DataRowView);
                     dgvDetail.Rows[dgvDetail.CurrentCell.RowIndex].Cells["LayoutGridItemID"].Value = item.ID;
                     this.dgvDetail.Rows[this.dgvDetail.CurrentCell.RowIndex].Cells["ItemCodeDetail"].Value = drv["ItemCode"].ToString();
+                    lbxInvoice.DeletetItem(item);
                 }
                 else
                 {
