@@ -300,7 +300,7 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
         }
 
         /// <summary>
-        /// 成型线（有效的）。GROUTINGLINEIDS：逗号分隔的 ID，空或 "-999"（客户端代替权限列表发送的标记）为全部；
+        /// 成型线（有效的）。GROUTINGLINEIDS：逗号分隔的 ID，空为全部；
         /// BEGINUSEDDATEEND：当日在用的；isYZJ = 1：最后绑定条码时间在 BindBarCodeTime～BindBarCodeTimeEnd 之间的。
         /// </summary>
         public DataSet GetGroutingLine(GroutingLineEntity groutingLineEntity)
@@ -308,7 +308,7 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
             lock (_sync)
             {
                 GroutingLineEntity e = groutingLineEntity ?? new GroutingLineEntity();
-                HashSet<int> ids = e.GROUTINGLINEIDS == "-999" ? null : IdList(e.GROUTINGLINEIDS);
+                HashSet<int> ids = IdList(e.GROUTINGLINEIDS);
                 DataTable dt = Rows("GroutingLine", r =>
                 {
                     if (!IsValid(r) || !InList(ids, r["GroutingLineID"])) return false;

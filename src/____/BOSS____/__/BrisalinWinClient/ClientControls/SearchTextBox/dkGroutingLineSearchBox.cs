@@ -519,7 +519,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                             return;
                         }
                         else
-                            gle.GROUTINGLINEIDS = "-999";
+                            gle.GROUTINGLINEIDS = _purview;
                     }
                  
                     gle.BEGINUSEDDATEEND = _groutingDate;
