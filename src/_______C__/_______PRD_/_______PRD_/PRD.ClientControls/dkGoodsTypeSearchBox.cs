@@ -324,7 +324,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             // 获取数据
             if (DataSource == null)
             {
-                DataSource = SystemModuleProxy.Service.GetGoodsType(1, (_isOnlyDisplayEnd ? 1 : 0));
+                DataSource = SystemModuleProxy.Service.GetGoodsType((m_IsOnlyShowValid ? 1 : 0), (_isOnlyDisplayEnd ? 1 : 0));
             }
 
             #region
