@@ -130,7 +130,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// <summary>
         /// 获取和设置是否只显示末端产品类别。
         /// </summary>
-        [Description("获取和设置是否只显示末端产品类别。"), DefaultValue(true)]
+        [Description("获取和设置是否只显示末端产品类别。"), DefaultValue(false)]
         public bool IsOnlyDisplayEnd
         {
             get

@@ -308,7 +308,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
 
 
         [global::System.ComponentModel.Description("是否启用权限功能"),
-        global::System.ComponentModel.DefaultValue(true)]
+        global::System.ComponentModel.DefaultValue(false)]
         public bool IsEnablePurview { get; set; }
         #endregion
 

@@ -336,7 +336,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
         /// <summary>
         /// 是否启用权限功能
         /// </summary>
-        [DefaultValue(true), Description("是否启用权限功能")]
+        [DefaultValue(false), Description("是否启用权限功能")]
         public bool IsEnablePurview
         {
             get;

@@ -228,7 +228,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
         /// <summary>
         /// 是否启用权限功能。
         /// </summary>
-        [Description("是否启用权限功能"), DefaultValue(true)]
+        [Description("是否启用权限功能"), DefaultValue(false)]
         public bool IsEnablePurview { get; set; }
 
         /// <summary>

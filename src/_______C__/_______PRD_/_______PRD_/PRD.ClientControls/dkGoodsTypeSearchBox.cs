@@ -106,7 +106,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         /// <summary>
         /// 获取和设置是否只显示末端产品类别
         /// </summary>
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Description("获取和设置是否只显示末端产品类别。")]
         public bool IsOnlyDisplayEnd
         {

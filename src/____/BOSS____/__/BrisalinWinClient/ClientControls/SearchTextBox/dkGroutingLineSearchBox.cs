@@ -446,7 +446,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
         /// </summary>
         public int? BindBarCode { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Description("是否启用权限功能")]
         public bool IsEnablePurview { get; set; }
 
