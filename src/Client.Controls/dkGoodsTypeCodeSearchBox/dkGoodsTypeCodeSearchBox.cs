@@ -367,7 +367,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                 return;
             if (DataSource == null)
             {
-                DataSource = SystemModuleProxy.Service.GetGoodsType(1, _isOnlyDisplayEnd ? 1 : 0);
+                DataSource = SystemModuleProxy.Service.GetGoodsType(_IsOnlyShowValid ? 1 : 0, _isOnlyDisplayEnd ? 1 : 0);
             }
 
             if (_frmGoodsType != null)
