@@ -217,6 +217,38 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         [Fact]
+        public void DesignerStaysOpenWhenTheSaveOnClosingUpdatesNothing()
+        {
+            int layoutID = AddLayout("条码测试保存失败", 3, 2);
+            F_MST_012001 list = OpenList();
+            try
+            {
+                Select(list, "条码测试保存失败");
+                bool openAfterFailedSave = false;
+                using (ModalWatcher watcher = new ModalWatcher(Later(designer =>
+                {
+                    Press(designer, "tsbtnNewTextItem");
+                    ClientRequestEntity delete = new ClientRequestEntity { NameSpace = "InvoiceLayout", Name = "DeleteBarCodePrintLayout" };
+                    delete.Properties["LayoutID"] = layoutID;
+                    SystemModuleProxy.Service.DoBarCodePrint(delete);   // deleted meanwhile elsewhere
+                    designer.Close();                                    // save: Yes, nothing is updated
+                    openAfterFailedSave = !designer.IsDisposed && designer.Visible;
+                    designer.Close();
+                })))
+                {
+                    Press(list, "tsbtnEditInvoice");
+                    Rethrow();
+                    Assert.Equal(new[] { "当前页面的数据有过更改，请确认需要保存吗？", "编辑条码打印的保存操作没有更新任何数据，请确认该数据是否存在。" }, watcher.Messages);
+                }
+                Assert.True(openAfterFailedSave);
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
+        [Fact]
         public void LayoutIsDeletedAfterAsking()
         {
             int layoutID = AddLayout("条码测试删除", 3, 2);

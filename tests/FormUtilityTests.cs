@@ -196,6 +196,18 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
             }
         }
 
+        [Fact]
+        public void ProcedureOtherFlagReplacesOnlyTheEditedRow()
+        {
+            using (Owner owner = new Owner("procedureID,procedureCode,procedureName,RptProcedureID,RptSProcedureID",
+                new object[] { 1, "PR01", "注浆", 7, 7 }, new object[] { 2, "PR02", "修坯", 7, 7 }))
+            {
+                owner.Edit(1, "procedureCode", "PR03", "PR02",
+                    (g, r, n, c) => FormUtility.BindtProcedureRowDataSource(g, r, n, c, 0, Procedures()), Pick(new Seen(), "PR03"));
+                Assert.Equal(new[] { "1:PR01:注浆:7:7", "3:PR03:施釉:0:0" }, owner.Rows("procedureID", "procedureCode", "procedureName", "RptProcedureID", "RptSProcedureID"));
+            }
+        }
+
         private const string TransferColumns = "ProcedureID,ProcedureCode,ProcedureName,PerprocedureID,PerprocedureName,OUTTECDEPID,outName,INTECDEPID,InName,DisplayNo";
 
         [Fact]

@@ -208,6 +208,38 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         [Fact]
+        public void DesignerStaysOpenWhenTheSaveOnClosingUpdatesNothing()
+        {
+            int layoutID = AddLayout("保存失败测试标签", 4);
+            F_MST_013001 list = OpenList();
+            try
+            {
+                Field<TextBox>(list, "txtInvoiceName").Text = "保存失败测试";
+                Assert.Single(Search(list));
+                bool openAfterFailedSave = false;
+                using (ModalWatcher watcher = new ModalWatcher(designer => Later(designer, () =>
+                {
+                    Click(designer, "tsbtnNewTextItem");
+                    DeleteLayout(layoutID);                              // deleted meanwhile elsewhere
+                    designer.Close();                                    // save: Yes, nothing is updated
+                    openAfterFailedSave = !designer.IsDisposed && designer.Visible;
+                    designer.Close();
+                })))
+                {
+                    Click(list, "tsbtnEditInvoice");
+                    Rethrow();
+                    Assert.Equal(new[] { "当前页面的数据有过更改，请确认需要保存吗？", "编辑模具标签的保存操作没有更新任何数据，请确认该数据是否存在。" }, watcher.Messages);
+                }
+                Assert.True(openAfterFailedSave);
+            }
+            finally
+            {
+                list.Close();
+                DeleteLayout(layoutID);
+            }
+        }
+
+        [Fact]
         public void DeleteAsksThenRemovesTheLayout()
         {
             int layoutID = AddLayout("删除测试标签", 4);

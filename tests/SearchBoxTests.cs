@@ -99,7 +99,10 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         /// <summary>Hosts the box, presses its button and answers the modal windows with the handlers.</summary>
-        private static ModalWatcher Press(Control box, params Action<Form>[] handlers)
+        private static ModalWatcher Press(Control box, params Action<Form>[] handlers) => Press(box, null, handlers);
+
+        /// <summary>As Press, then acts on the box while it is still hosted.</summary>
+        private static ModalWatcher Press(Control box, Action afterwards, params Action<Form>[] handlers)
         {
             Exception error = null;
             using (Form host = new Form())
@@ -109,6 +112,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
                 host.Controls.Add(box);
                 host.Show();
                 Field<Button>(box, "btnSearch").PerformClick();
+                afterwards?.Invoke();
                 host.Close();
                 if (error != null) throw new Exception("dialog handler", error);
                 return watcher;
@@ -183,6 +187,19 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         [Theory]
+        [InlineData("dkStaffSearchBox", "txtUser", "", "txtStaffCode=S0002", "", "UserID=;StaffEntity.StaffCode=")]
+        [InlineData("dkDefectSearchBox", "txtJobs", "SelectMore=True", "txtDefectCode=D0", "1,3", "DefectIDS=")]
+        [InlineData("dkSemiCheckDefectPositionSearchBox", "txtJobs", "SelectMore=True", "txtCode=P", "0,2", "DefectPositionIDS=")]
+        public void BackspaceInTheBoxForgetsThePick(string box, string textBox, string boxSettings, string conditions, string ticks, string expected)
+        {
+            Control control = Box(box);
+            Apply(control, boxSettings);
+            Press(control, () => UserInput.Key(Field<TextBox>(control, textBox), Keys.Back),
+                Pick(conditions, ticks.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray()));
+            AssertHolds(control, "", expected);
+        }
+
+        [Theory]
         [InlineData("dkGoodsSearchBox", "txtCode=ZB", "0,1", "连体坐便器,分体坐便器", "GoodsIDS=1,2;GoodsCode=ZB1001,ZB1002")]
         [InlineData("dkproductionLineSearchBox", "txtProductionLineCode=PL", "0,1", "一号生产线,二号生产线", "ProductionLineIDS=1,2;ProductionLineCode=PL01,PL02")]
         [InlineData("dkGMouldTypeSearchBox", "txtMouldTypeCode=MT", "1", "高压模", "MouldTypeIDS=2;MouldTypeCode=MT02")]
@@ -231,6 +248,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [InlineData("admin", "dkStaffSearchBox", "", "txtStaffCode=S000", "StaffCode", "S0001,S0002,S0003")]
         [InlineData("admin", "dkGMouldTypeSearchBox", "", "cbCanManyTimes=True", "GMouldTypeCode", "MT02")]
         [InlineData("admin", "dkGroutingLineSearchBox", "GroutingDate=2024-05-06", "txtUserCode=worker01", "GroutingLineCode", "GL01")]
+        [InlineData("admin", "dkGroutingLineSearchBox", "IsEnablePurview=True;Purview=1,3", "", "GroutingLineCode", "GL01,GL03")]
         [InlineData("admin", "dkproductionLineSearchBox", "IsEnablePurview=True;Purview=2", "", "ProductionLineCode", "PL02")]
         [InlineData("admin", "dkProcedureSearchBox", "IsEnablePurview=True;Purview=2;ModelType=4", "", "procedureCode", "PR04")]
         [InlineData("admin", "dkGoodsTypeSearchBox", "IsOnlyDisplayEnd=True", "", "GoodsTypeCode", "001001,001002,002001")]
