@@ -1,6 +1,6 @@
 // Stand-in for the application server: the print-layout requests of DoBarCodePrint, written from the callers in src/.
 // 替代品：应用服务器的打印模板请求（SystemModuleProxy.Service.DoBarCodePrint）。
-// 应用服务器无法取得，此处按 src/ 中调用方（F_MST_0120xx、F_MST_0130xx、F_INV_0303）的用法编写：
+// 应用服务器无法取得，此处按 src/ 中调用方（F_MST_0120xx、F_MST_0130xx）的用法编写：
 // NameSpace "InvoiceLayout"（条码打印模板）与 "MouldLableLayout"（模具标签模板）的各请求读写内存中的模板表。
 using System;
 using System.Data;
