@@ -17,7 +17,7 @@ using Xunit;
 namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
 {
     /// <summary>
-    /// The bar-code print layouts F_MST_012001–012006 (issue 9), driven as a user drives them from the example:
+    /// The bar-code print layouts F_MST_012001–012006, driven as a user drives them from the example:
     /// buttons pressed with PerformClick, modal dialogs answered through ModalWatcher handlers.
     /// Each test makes its own layouts where it changes data (the stand-in server's data lives per process).
     /// </summary>

@@ -21,7 +21,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
 {
     /// <summary>
     /// The mould-label layouts F_MST_013001–013006 as a user works them, starting from the list the
-    /// example opens (jobs 74–81): buttons pressed, modal dialogs answered through <see cref="ModalWatcher"/>.
+    /// example opens: buttons pressed, modal dialogs answered through <see cref="ModalWatcher"/>.
     /// </summary>
     public class MouldLabelLayoutTests
     {

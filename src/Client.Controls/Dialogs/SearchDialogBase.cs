@@ -18,8 +18,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
     /// 编码／名称两个查询条件，查询时以 DataView.RowFilter（LIKE '%…%'）筛选数据源，
     /// 一览中单选（双击／回车／确定）或多选（勾选“选择”列，可全选）。
     /// 子类在构造函数中设定标题、查询条件和一览的列，并以自己的属性名公开选择结果。
-    /// 多选时一览中的选择列 Sel 为 bool 列（Mono 的复选框单元格不使用 TrueValue/FalseValue），
-    /// 确定时交给调用方的数据中 Sel 为文本 "1"/"0"。
+    /// 多选时一览中的选择列 Sel 为文本 "1"/"0"（复选框列的 TrueValue/FalseValue），确定时原样交给调用方。
     /// </summary>
     public partial class SearchDialogBase : FormBase
     {
