@@ -254,6 +254,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         [InlineData("admin", "dkGoodsTypeSearchBox", "IsOnlyDisplayEnd=True", "", "GoodsTypeCode", "001001,001002,002001")]
         [InlineData("admin", "dkOrganizationSearchBox", "CurrentUserOrganizationCode=001001", "", "OrganizationCode", "001001,001001001,001001002")]
         [InlineData("admin", "dkUserInfoSearchBox", "IsWorker=True", "", "UserCode", "kiln01,worker01,worker02")]
+        [InlineData("worker01", "dkUserInfoSearchBox", "PurviewOperateFlag=True;PurviewViewFlag=True", "", "UserCode", "clerk01")]
         [InlineData("worker01", "dkThermometerSearchBox", "", "", "ThermometerCode", "T01")]
         [InlineData("admin", "dkInChecked", "CheckType=1", "", "InCheckedNo", "GB202405001,GB202405002")]
         [InlineData("admin", "dkDefectSearchBox", "", "txtDefectCode=D0", "DefectCode", "D01,D02,D03,D04")]

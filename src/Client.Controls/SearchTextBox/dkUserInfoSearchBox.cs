@@ -531,7 +531,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                                 productType = productType + "," + dw["PurviewID"].ToString();
                             }
                         }
-                        dataSource.DefaultView.RowFilter = "UserID IN (" + productType + ")";
+                        dataSource.DefaultView.RowFilter = "OrganizationID IN (" + productType + ")";
                         dataSource = dataSource.DefaultView.ToTable();
                     }
                 }
@@ -552,7 +552,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox
                                 productType = productType + "," + dw["PurviewID"].ToString();
                             }
                         }
-                        dataSource.DefaultView.RowFilter = "UserID IN (" + productType + ")";
+                        dataSource.DefaultView.RowFilter = "OrganizationID IN (" + productType + ")";
                         dataSource = dataSource.DefaultView.ToTable();
                     }
                 }
