@@ -75,6 +75,20 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.Tests
         }
 
         [Fact]
+        public void MultiSelectWithoutAPrimaryKeyStillReturnsTheTickedRows()
+        {
+            using (F_Goods form = new F_Goods { MultiSelect = true })
+            {
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dgvSelected");
+                UserInput.Click(grid, 0, "colSel");                      // the current row ticked, then OK
+                Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("台上盆", form.CheckedData.Rows.Cast<DataRow>().Single()["GoodsName"]);
+            }
+        }
+
+        [Fact]
         public void ASearchWithNoMatchListsAndPicksNothing()
         {
             using (Form host = new Form())

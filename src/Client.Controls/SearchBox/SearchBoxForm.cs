@@ -276,20 +276,28 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls.SearchBox
                 DataTable dtSelected = dgvSelected.DataSource as DataTable;
                 if (dtSelected != null)
                 {
+                    dgvSelected.BindingContext[dtSelected].EndCurrentEdit();
                     dtSelected.DefaultView.Sort = "";
                     dtSelected.DefaultView.RowFilter = colSel.DataPropertyName + " = 1";
                     _checkedData = dtSelected.DefaultView.ToTable();
-                    _checkedData.PrimaryKey = new DataColumn[] { _checkedData.Columns[_pk] };
+                    if (!string.IsNullOrEmpty(_pk))
+                    {
+                        _checkedData.PrimaryKey = new DataColumn[] { _checkedData.Columns[_pk] };
+                    }
                 }
                 DataTable dtChecked = dgvChecked.DataSource as DataTable;
                 if (dtChecked != null)
                 {
+                    dgvChecked.BindingContext[dtChecked].EndCurrentEdit();
                     dtChecked.DefaultView.Sort = "";
                     dtChecked.DefaultView.RowFilter = colChk.DataPropertyName + " = 1";
                     if (_checkedData == null)
                     {
                         _checkedData = dtChecked.DefaultView.ToTable();
-                        _checkedData.PrimaryKey = new DataColumn[] { _checkedData.Columns[_pk] };
+                        if (!string.IsNullOrEmpty(_pk))
+                        {
+                            _checkedData.PrimaryKey = new DataColumn[] { _checkedData.Columns[_pk] };
+                        }
                     }
                     else
                     {
